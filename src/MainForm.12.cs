@@ -8,8 +8,6 @@ using System.Reflection;                // For getting version
 using System.Windows.Forms;
 using System.Threading;                 // for using threads
 using Iocomp.Instrumentation;
-using Iocomp.Instrumentation.WF2005;
-using Iocomp.Instrumentation.WF2005.Plot;
 using SourceLibrary;
 using System.Text;
 using System.Net.Mail;

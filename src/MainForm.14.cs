@@ -6,13 +6,9 @@ using System.Windows.Forms;
 using FTD2XX_NET;
 using System.Linq;
 using DCConfig;
-using SeldaLio;
 using SourceGrid2;
-using SourceGrid2.CellModels;
 using System.Resources;
 using SourceLibrary;
-using Iocomp.Instrumentation.WF2005.Plot;
-using Iocomp.Instrumentation.WF2005.Common;
 
 namespace RFIDApp
 {

@@ -8,12 +8,8 @@ using System.Threading;
 using System.Net;
 using System.Net.Sockets;
 using System.ComponentModel;
-using Iocomp.Instrumentation.WF2005.Plot;
 using SourceLibrary;
-using SourceLibrary.Communication;
 using FTD2XX_NET;
-using xModem;
-using SourceLibrary.SystemDataDefinition;
 
 namespace RFIDApp
 {

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using System.IO;
 using Iocomp.Instrumentation.Plotting;
 
-using DCConfig.RFIDData;
+using DCConfig;
 
 namespace RFIDApp
 {

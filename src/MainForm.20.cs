@@ -14,14 +14,9 @@ using System.Media;
 using System.Text;
 using FTD2XX_NET;
 using Microsoft.Win32;
-using mbdlib;
 using System.IO.Ports;
 using DCConfig;
-using DCException;
-using DCUsbDevice;
-using DCXML;
 using RFIDApp;
-using CommonLangResource;
 
 namespace RFIDApp
 {

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Resources;
 using FTD2XX_NET;
-using MMSharedCode;
 using SourceGrid2;
-using Iocomp.Instrumentation.WF2005.Plot;
 using System.Runtime.CompilerServices;
 using Iocomp.Classes;
 

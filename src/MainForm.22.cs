@@ -6,8 +6,6 @@ namespace RFIDApp
 	using System.Drawing.Imaging;
 	using System.Resources ;
 	using System.Windows.Forms;
-	using CommonUtils;
-	using Iocomp.Instrumentation.WF2005.Plot;
 
 	public partial class MainForm : System.Windows.Forms.Form
     {

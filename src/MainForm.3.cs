@@ -2,15 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Timers;
-using Iocomp.Instrumentation.WF2005.Common;
-using Iocomp.Instrumentation.WF2005.Plot;
 
-using CommPort;
-using DeviceCntrl;
-using IOFile;
-using CypGraph;
-using FormatConvt;
-using DataTable;
 
 namespace RFIDApp
 {

@@ -8,64 +8,12 @@ using FTD2XX_NET;
 using SourceLibrary;
 
 using Iocomp.Instrumentation;
-using Iocomp.Instrumentation.Gauges;
 using Iocomp.Instrumentation.Plotting;
-using Iocomp.Instrumentation.PlotOptions;
-using Iocomp.Interfaces;
-using Iocomp.Logging;
-using Iocomp.Communications;
-using Iocomp.Communications.Protocol;
-using Iocomp.Circuitry;
-using Iocomp.ControlLibrary;
-using Iocomp.ControlLibrary.ControlPanel;
 
 using Iocomp.Classes;
-using Iocomp.Classes.Axes;
-using Iocomp.Classes.Channels;
-using Iocomp.Classes.Channels.Digital;
-using Iocomp.Classes.Channels.PointList;
-using Iocomp.Classes.Channels.PointList.Thresholds;
-using Iocomp.Classes.Channels.Thresholds;
-using Iocomp.Classes.DateAxes;
-using Iocomp.Classes.DeviceOutputGroups;
-using Iocomp.Classes.Digital;
-using Iocomp.Classes.Digital.Markers;
-using Iocomp.Classes.Fill;
-using Iocomp.Classes.FillColors;
-using Iocomp.Classes.FillPatterns;
-using Iocomp.Classes.Gauges;
-using Iocomp.Classes.Gauges.Annulus;
-using Iocomp.Classes.Gauges.Bars;
-using Iocomp.Classes.Gauges.Ranges;
-using Iocomp.Classes.Gauges.Needles;
-using Iocomp.Classes.Gauges.Scales;
-using Iocomp.Classes.Gauges.Sections;
-using Iocomp.Classes.Gauges.Strips;
-using Iocomp.Classes.Gauges.Tapes;
-using Iocomp.Classes.Gridlines;
-using Iocomp.Classes.HistoryAxes;
-using Iocomp.Classes.Icons;
-using Iocomp.Classes.Markers;
-using Iocomp.Classes.NumericAxes;
-using Iocomp.Classes.Ribbon;
-using Iocomp.Classes.Scales;
-using Iocomp.Classes.Text;
-using Iocomp.Classes.Text.Captions;
-using Iocomp.Classes.Text.Labels;
-using Iocomp.Classes.Tick;
-using Iocomp.Classes.Annotation;
-using Iocomp.Classes.Annotation.HorzLines;
-using Iocomp.Classes.Annotation.VertLines; 
 
 using Iocomp.Types;
-using Iocomp.Types.Arrows;
-using Iocomp.Types.Throbber;
-using Iocomp.Types.WideCharMsg32;
-using Iocomp.Types.DateFormat;
-using Iocomp.Types.LanguageFonts;
-using DCDLRW8Config;
 using DCConfig;
-using DCDLRFIDCommon;
 
 namespace RFIDApp
 {

@@ -7,7 +7,6 @@ using System.IO;
 using System.Threading;
 using System.Runtime.InteropServices;
 using DCConfig;
-using ExtensionMethods;
 
 using Timer = System.Timers.Timer;
 using ElapsedEventArgs = System.Timers.ElapsedEventArgs;

@@ -5,10 +5,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
-using Iocomp.Tools;
 using Iocomp.Types;
 using Iocomp.Classes;
-using Iocomp.Components;
 
 namespace RFIDApp
 {

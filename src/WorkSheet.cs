@@ -5,11 +5,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using Iocomp.Classes;
-using Iocomp.Collections;
-using Iocomp.Panels;
-using Iocomp.Configuration;
 using Iocomp.Instrumentation;
-using Iocomp.Instrumentation.WinControls;
 using SourceLibrary.Drawing;
 using SourceGrid2;
 

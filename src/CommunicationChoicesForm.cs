@@ -18,11 +18,11 @@ namespace RFIDApp
 
         private void CommunicationChoicesForm_Load(object sender, EventArgs e)
         {
-            if (MainForm.s_ProductLabel == (int)MainForm.ProductLabel_Index.CyvaRen)
+            if (MainForm.s_ProductLabel == (int)ProductLabels.Monarch)
             {
                 this.Text = MainForm.LangCVT[17];
             }
-            else if (MainForm.s_ProductLabel == (int)MainForm.ProductLabel_Index.SSS)
+            else if (MainForm.s_ProductLabel == (int)ProductLabels.Omega)
             {
                 this.Text = MainForm.LangCVT[191];
             }

@@ -225,7 +225,7 @@ namespace RFIDApp
                     for (i = 0; i < m_ChanCheckBoxes.Length - 1; i++)
                     {
                         m_ChanCheckBoxes[i].Checked = true;
-                        this.SetEnable(m_ChanCheckBoxes[i], true);
+                        SetEnable(m_ChanCheckBoxes[i], true);
                     }
 
                     // All channels are shown first and the vector channel is hidden afterwards.
@@ -244,7 +244,7 @@ namespace RFIDApp
                     for (i = 0; i < m_ChanCheckBoxes.Length - 1; i++)
                     {
                         m_ChanCheckBoxes[i].Checked = false;
-                        this.SetEnable(m_ChanCheckBoxes[i], false);
+                        SetEnable(m_ChanCheckBoxes[i], false);
                     }
 
                     // All channels are hidden first and the vector channel is shown afterwards,
@@ -907,7 +907,7 @@ namespace RFIDApp
                     strFileName = dlgSave.FileName;
                     // This remembers the folder for the next dialog. A path with no backslash
                     // would make Substring throw, and the catch below reports it.
-                    m_FilePath = strFileName.Substring(0, strFileName.LastIndexOf("\\"));
+                    m_FilePath = strFileName.Substring(0, strFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                     // The file is truncated or created. If ExportDataTable throws, Close is never
                     // reached and the stream stays open until it is finalized.
                     FileStream fStream = new FileStream(strFileName, FileMode.Create,

@@ -660,7 +660,7 @@ namespace RFIDApp
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     filename = openFileDialog.FileName;
-                    m_FilePath = filename.Substring(0, filename.LastIndexOf("\\"));
+                    m_FilePath = filename.Substring(0, filename.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                     FileStream fileStream = File.Open(filename, FileMode.Open, FileAccess.Read, FileShare.None);
                     byte[] buf = new byte[fileStream.Length];
                     fileStream.Read(buf, 0, buf.Length);
@@ -716,7 +716,7 @@ namespace RFIDApp
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     string filename = saveFileDialog.FileName;
-                    m_FilePath = filename.Substring(0, filename.LastIndexOf("\\"));
+                    m_FilePath = filename.Substring(0, filename.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                     FileStream fileStream = File.Open(filename, FileMode.Create, FileAccess.Write, FileShare.None);
                     fileStream.Write(tempBuffer, 0, tempBuffer.Length);
                     fileStream.Close();

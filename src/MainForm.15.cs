@@ -796,12 +796,12 @@ public partial class MainForm : Form
                     if (dlg.ShowDialog() == DialogResult.OK)
                     {
                         fileName = dlg.FileName;
-                        // LastIndexOf('\\') assumes a Windows path. The dialog only returns full
+                        // Split at the platform's directory separator. The dialog only returns full
                         // paths.
-                        m_FilePath = fileName.Substring(0, fileName.LastIndexOf('\\'));
+                        m_FilePath = fileName.Substring(0, fileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 
                         fileWR = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.None);
-                        m_OpenedFileName = fileName.Substring(fileName.LastIndexOf('\\') + 1);
+                        m_OpenedFileName = fileName.Substring(fileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
                     }
                     else
                     {
@@ -887,7 +887,7 @@ public partial class MainForm : Form
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     fileName = dlg.FileName;
-                    m_FilePath = fileName.Substring(0, fileName.LastIndexOf('\\'));
+                    m_FilePath = fileName.Substring(0, fileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 
                     fileWR = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.None);
                 }

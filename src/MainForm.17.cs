@@ -862,7 +862,7 @@ namespace RFIDApp
 					// The key is spelled "linetye" and readers of this file must use the same
 					// spelling.
 					vals = "linetye=";
-					if (m_ChannelsStruct[i].lineType == LineType.None)
+					if (m_ChannelsStruct[i].lineType == LineType.Solid)
 					{
 						vals = vals + "0";
 					}
@@ -915,7 +915,7 @@ namespace RFIDApp
                 sw.WriteLine("markersize=" + m_DewPointChannelsStruct.markerSize.ToString());
 
                 val = "linetye=";
-                if (m_DewPointChannelsStruct.lineType == LineType.None)
+                if (m_DewPointChannelsStruct.lineType == LineType.Solid)
                 {
                     val = val + "0";
                 }

@@ -644,9 +644,9 @@ namespace RFIDApp
             m_PlotPrintStuct.totalPages = 1;  //print is one page
             m_PlotPrintStuct.plotBkColor = System.Drawing.Color.WhiteSmoke;
 
-            this.s_SerialNolabel = this.serialNolabel;
-            this.s_FileNamelabel = this.filenamelabel;
-            this.s_UnitTaglabel = this.unittaglabel;
+            s_SerialNolabel = this.serialNolabel;
+            s_FileNamelabel = this.filenamelabel;
+            s_UnitTaglabel = this.unittaglabel;
 
             // Both status fields start at 0 until a logger has been read.
             RFIDRecordStatus.logrSetup = 0;

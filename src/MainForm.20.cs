@@ -826,7 +826,7 @@ namespace RFIDApp
                 fileTemp1 = fdlg1.FileName;
                 // Remembers the folder so the next dialog opens there. The path must contain a
                 // backslash for Substring to work.
-                m_FilePath = fileTemp1.Substring(0, fileTemp1.LastIndexOf("\\"));
+                m_FilePath = fileTemp1.Substring(0, fileTemp1.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                 try
                 {
                     FileStream fs = new FileStream(fileTemp1, FileMode.Open, FileAccess.Read, FileShare.None);
@@ -923,11 +923,11 @@ namespace RFIDApp
         {
             try
             {
-                if (s_ProductLabel == _Monarch)
+                if (s_ProductLabel == (int)ProductLabels.Monarch)
                 {
                     WebUpdate(m_MonarchFileServer + m_MonarchScript);
                 }
-                else if (s_ProductLabel == _Omega)
+                else if (s_ProductLabel == (int)ProductLabels.Omega)
                 {
                     WebUpdate(m_OmegaFileServer + m_OmegaScript);
                 }
@@ -985,11 +985,11 @@ namespace RFIDApp
             bool ret = false;
             DateTime currentUpdateTime = DateTime.Now;
             TimeSpan timeSpan = new TimeSpan();
-            if (m_CheckUpdate == (int)CheckUpdateType.Never)
+            if (m_CheckUpdate == (int)CHECKUPDATE.NEVER)
             {
                 ret = false;
             }
-            else if (m_CheckUpdate == (int)CheckUpdateType.Daily)
+            else if (m_CheckUpdate == (int)CHECKUPDATE.DAILY)
             {
                 // Daily compares calendar dates only, so the first check after midnight qualifies
                 // even if less than 24 hours have passed.
@@ -998,7 +998,7 @@ namespace RFIDApp
                     ret = true;
                 }
             }
-            else if (m_CheckUpdate == (int)CheckUpdateType.Weekly)
+            else if (m_CheckUpdate == (int)CHECKUPDATE.WEEKLY)
             {
                 timeSpan = currentUpdateTime - m_UpdateDateTime;
                 if (timeSpan.TotalDays >= 7)
@@ -1006,7 +1006,7 @@ namespace RFIDApp
                     ret = true;
                 }
             }
-            else if (m_CheckUpdate == (int)CheckUpdateType.Monthly)
+            else if (m_CheckUpdate == (int)CHECKUPDATE.MONTHLY)
             {
                 timeSpan = currentUpdateTime - m_UpdateDateTime;
                 // Monthly is approximated as 29 elapsed days.
@@ -1030,11 +1030,11 @@ namespace RFIDApp
                     return;
                 }
 
-                if (s_ProductLabel == _Monarch)
+                if (s_ProductLabel == (int)ProductLabels.Monarch)
                 {
                     WebUpdate(m_MonarchFileServer + m_MonarchStartScript);
                 }
-                else if (s_ProductLabel == _Omega)
+                else if (s_ProductLabel == (int)ProductLabels.Omega)
                 {
                     WebUpdate(m_OmegaFileServer + m_OmegaStartScript);
                 }

@@ -16,11 +16,11 @@ namespace RFIDApp
         public void MainFormReloadLanguage()
         {
 
-            if (s_ProductLabel == (int)CProductLabelIndx.CB8000RFID_LABEL_INDX)
+            if (s_ProductLabel == (int)ProductLabels.Monarch)
             {
                 Text = LangCVT[ChangeLanguage.IDX_APPLICATION_TITEL];
             }
-            else if (s_ProductLabel == (int)CProductLabelIndx.A5000ETH_LABEL_INDX)
+            else if (s_ProductLabel == (int)ProductLabels.Omega)
             {
                 Text = LangCVT[ChangeLanguage.IDX_APPLICATION_TITEL2];
             }
@@ -270,7 +270,7 @@ namespace RFIDApp
                         }
                         alm2 = double.Parse(bumpalm2valuetextBox.Text);
 
-                        if (this.m_Degree == DEGREEC)
+                        if (m_Degree == DEGREEC)
                         {
                             if (alm1On)
                             {
@@ -287,7 +287,7 @@ namespace RFIDApp
                                 }
                             }
                         }
-                        else if (this.m_Degree == DEGREEF)
+                        else if (m_Degree == DEGREEF)
                         {
                             if (alm1On)
                             {
@@ -359,7 +359,7 @@ namespace RFIDApp
                     }
                     alm4 = double.Parse(alm4valuebox.Text);
 
-                    if (this.m_Degree == DEGREEC)
+                    if (m_Degree == DEGREEC)
                     {
                         if (alm1On)
                         {
@@ -393,7 +393,7 @@ namespace RFIDApp
                             }
                         }
                     }
-                    else if (this.m_Degree == DEGREEF)
+                    else if (m_Degree == DEGREEF)
                     {
                         if (alm1On)
                         {
@@ -514,7 +514,7 @@ namespace RFIDApp
             alm3 = origAlm3;
             alm4 = origAlm4;
 
-            if (this.m_Degree == DEGREEC)
+            if (m_Degree == DEGREEC)
             {
                 if (alm1 < MINTEMPERATUREDEGC || alm1 > MAXTEMPERATUREDEGC)
                 {
@@ -564,7 +564,7 @@ namespace RFIDApp
                     }
                 }
             }
-            else if (this.m_Degree == DEGREEF)
+            else if (m_Degree == DEGREEF)
             {
                 if (alm1 < MINTEMPERATUREDEGF || alm1 > MAXTEMPERATUREDEGF)
                 {
@@ -650,7 +650,7 @@ namespace RFIDApp
         /// </summary>
         private void UpdateAlamCtrls(double alm1, double alm2, double alm3, double alm4)
         {
-            if (this.m_Degree == DEGREEC)
+            if (m_Degree == DEGREEC)
             {
 
                 alm1valuebox.Text = alm1.ToString("F1");
@@ -661,7 +661,7 @@ namespace RFIDApp
                     alm4valuebox.Text = alm4.ToString("F1");
                 }
             }
-            else if (this.m_Degree == DEGREEF)
+            else if (m_Degree == DEGREEF)
             {
                 alm1valuebox.Text = alm1.ToString("F0");
                 alm2valuebox.Text = alm2.ToString("F0");

@@ -168,7 +168,7 @@ namespace RFIDApp
             try
             {
                 CloseOpenedForm(LangCVT[9]);
-                if (m_CommunicationChoice == (int)SELECTED_COMMUNICATION.SERIAL_PORT)
+                if (m_CommunicationChoice == (int)CommunicationChoice.RFID)
                 {
                     Get_MCU_rev();
                     string uidStr = "010d";
@@ -409,7 +409,7 @@ namespace RFIDApp
                     inputFilePath = (string)openFileDialog.FileName;
                     // This keeps the folder so that the next dialog opens where the last file was.
                     // It assumes a backslash is present in the path.
-                    m_FilePath = inputFilePath.Substring(0, inputFilePath.LastIndexOf("\\"));
+                    m_FilePath = inputFilePath.Substring(0, inputFilePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                     // FileShare.None fails the open if another process holds the file. The empty
                     // catch below then drops the action silently.
                     FileStream openFilestream = new FileStream(inputFilePath, FileMode.Open, FileAccess.Read, FileShare.None);

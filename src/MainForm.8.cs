@@ -18,55 +18,9 @@ namespace RFIDApp
 {
     public partial class MainForm : Form
     {
-        private Iocomp.Instrumentation.Plotting.Plot dataplot;
-        private System.Windows.Forms.TabControl applicationtabControl;
-        private System.Windows.Forms.Button scrollbtn;
-        private System.Windows.Forms.Button zoomboxbtn;
-        private System.Windows.Forms.Button clearbtn;
-        private System.Windows.Forms.Label devicenamelabel;
-        private System.Windows.Forms.Label devicelabel;
-        private System.Windows.Forms.Label serialNolabel;
-        private System.Windows.Forms.Label seriallabel;
-        private System.Windows.Forms.Label unittagvallabel;
-        private System.Windows.Forms.Label unitlabel;
-        private System.Windows.Forms.Label calfactorlabel;
-        private System.Windows.Forms.Label filelabel;
-        private System.Windows.Forms.Label filenamelabel;
-        public static string[] LangCVT;
-        public static S_AvailableTrace[] m_AvailabelTraces;
-        public MainForm.LoggerAlarmValue_S[] m_LoggerAlarmValues;
-        public static Plot s_CdlPlot;
-        public static ArrayList OrigScaleBtn_OrigY_ScaleSet;
-        public static MainForm.S_ScaleSet OrigScaleBtn_OrigX_ScaleSet;
-        public static CheckBox[] m_ChanCheckBoxes;
-        public static Panel m_DataTracePanel;
-        public static RadioButton m_DataTraceBtn;
-        public static Panel m_VectorTracePanel;
-        public static RadioButton m_VectorTraceBtn;
-        public static Panel m_BumpStreamBtnPanel;
-        public static MainForm.ALAMRSUMMARY[] m_AlarmSummary;
-        public MainForm.DATASUMMARY[] m_DataSummary;
-        public static MainForm.BUMP_DATASUMMARY m_BumpSummary;
-        public static ArrayList m_BumpValList;
-        public static ArrayList m_ShockStreamEventList;
-        public static ArrayList m_PrintSelectedRows;
-        public static ArrayList m_PrintSelectedColumns;
-        public static MainForm.S_MKT m_MKTSamples;
-        public static S_AvailableTrace m_DewPointTrace;
-        public Button mktbtn;
-        private System.Windows.Forms.Label chan2Callabel;
-        private System.Windows.Forms.Label deviceDeslabel;
-        public TextBox mkttextBox;
-        private string m_OpenedFileName;
-        private string m_FilePath;
-        public CheckBox bumptableMinimumDataBox;
-        public static System.Timers.Timer WatchDog;
-        public double m_Bump400HZDivisor;
-        public double m_Bump1000HZDivisor;
-        public double m_Bump1250HZDivisor;
         public static string m_DeviceName;
-        public static string CRFB8KLOGGERNAME;
-        public static string CRFB8KSHOCKLOGGERNAME;
+        public static string CRFB8KLOGGERNAME = "CDL-RFB8K";
+        public static string CRFB8KSHOCKLOGGERNAME = "CDL-RFS8K";
         public static int m_TotalChans;
         public static byte m_AvailableChan;
         public static DCConfig.RFIDData.APPL_CFG m_RFID_App_Cfg;
@@ -74,14 +28,14 @@ namespace RFIDApp
         public static int Selected;
         public static bool m_BumpIsAbsolutes;
         public static bool m_BumpTiltOn;
-        public static byte m_SampleRateBit;
+        public static byte m_SampleRateBit = 4;
         public static int m_BumpCount;
-        public static int m_TotalStreamChannels;
+        public static int m_TotalStreamChannels = 4;
         public static string m_VectorChannelName;
-        public static int m_VectorChannelYAixIndex;
-        public static int m_VectorChannelIndex;
-        public static readonly int m_DewPtChannelIndex;
-        public static readonly int m_DewPtCheckBoxIndex;
+        public static int m_VectorChannelYAixIndex = 1;
+        public static int m_VectorChannelIndex = 3;
+        public static readonly int m_DewPtChannelIndex = 2;
+        public static readonly int m_DewPtCheckBoxIndex = 3;
         public static bool m_NeedMKT;
         public static bool m_ShowMKT;
 
@@ -482,10 +436,10 @@ namespace RFIDApp
                 if (open.ShowDialog() == DialogResult.OK)
                 {
                     Path = open.FileName;
-                    // Splits the path at the last backslash. A path without one would give the
+                    // Splits the path at the last directory separator. A path without one would give the
                     // whole path as the name, and the directory Substring would throw.
-                    m_OpenedFileName = Path.Substring(Path.LastIndexOf("\\") + 1);
-                    m_FilePath = Path.Substring(0, Path.LastIndexOf("\\") );
+                    m_OpenedFileName = Path.Substring(Path.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
+                    m_FilePath = Path.Substring(0, Path.LastIndexOf(System.IO.Path.DirectorySeparatorChar) );
                     
                     //open the data file and put the content in a byte array
                     FileStream fstream = new FileStream(Path, FileMode.Open, FileAccess.Read, FileShare.None);

@@ -306,7 +306,7 @@ namespace RFIDApp
 								// traceIndex 1) but agree for two channels.
 								s_CdlPlot.Channels.Trace[channelNum].Markers.Size=m_ChannelsStruct[checkBoxNum].markerSize;
 								
-								if (m_ChannelsStruct[traceIndex].lineType == LineType.Continous)
+								if (m_ChannelsStruct[traceIndex].lineType == LineType.Solid)
 								{
 									s_CdlPlot.Channels.Trace[channelNum].Trace.Style = Iocomp.Types.PlotPenStyle.Solid;
 								}
@@ -477,7 +477,7 @@ namespace RFIDApp
 									}
 								}
 								
-								if (m_ChannelsStruct[traceIndex].lineType == LineType.Continous)
+								if (m_ChannelsStruct[traceIndex].lineType == LineType.Solid)
 								{
 									if (s_CdlPlot.Channels[checkBoxNum].GetType().ToString() ==  "Iocomp.Classes.PlotChannelTrace")
 									{
@@ -612,7 +612,7 @@ namespace RFIDApp
 			            dataplot.Channels.Trace[DewPointTrace].Markers.Style = Iocomp.Types.PlotMarkerStyle.None;
 			        }
 			        dataplot.Channels.Trace[DewPointTrace].Markers.Size = m_DewPointChannelsStruct.markerSize;
-			        if (m_DewPointChannelsStruct.lineType == LineType.Continous)
+			        if (m_DewPointChannelsStruct.lineType == LineType.Solid)
 			        {
 			            dataplot.Channels.Trace[DewPointTrace].Trace.Style = Iocomp.Types.PlotPenStyle.Solid;
 			        }

@@ -36,7 +36,7 @@ namespace RFIDApp
                 if (m_SaveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     FileName = m_SaveFileDialog.FileName;
-                    int getdot = FileName.LastIndexOf("\\");
+                    int getdot = FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     m_FilePath = FileName.Substring(0, getdot);
 
                     //check if any setting is invalid
@@ -523,7 +523,7 @@ namespace RFIDApp
             UInt32 recEndtime = 0;
             try
             {
-                UInt32 secOffsetEndtime = (m_RFID_App_Cfg.NumOfSamples - 1) * m_RFID_App_Cfg.logger_time.recordRate * 2;
+                UInt32 secOffsetEndtime = (UInt32)((m_RFID_App_Cfg.NumOfSamples - 1) * m_RFID_App_Cfg.logger_time.recordRate * 2);
                 recEndtime = startTime + secOffsetEndtime;
             }
             catch

@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("RFIDApp")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+b31886d760ac9b4ed2fbbc1b7e1e0658b2f0e96e")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+b0ac34e9e4acaecacdc26062e98ea893c5ec8d5a")]
 [assembly: System.Reflection.AssemblyProductAttribute("RFIDApp")]
 [assembly: System.Reflection.AssemblyTitleAttribute("RFIDApp")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]

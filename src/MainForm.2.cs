@@ -733,6 +733,7 @@ namespace RFIDApp
             m_AvailableChan = 0;
 
             // The worksheet fills the data table tab and resizes with it on all four sides.
+            m_WkSheet = new WorkSheet();
             m_WkSheet.Location = new Point(0, 0);
             m_WkSheet.Name = "workSheet1";
             m_WkSheet.Size = new Size(600, 400);

@@ -37,45 +37,25 @@ namespace SourceGrid2
             View.CellValueNeeded += (s, e) => e.Value = DisplayValue(e.RowIndex + RowOffset, e.ColumnIndex + ColumnOffset);
             View.CellFormatting += View_CellFormatting;
             View.CellPainting += View_CellPainting;
-            View.CellClick += (s, e) =>
-            {
-                Position p;
-                CellVirtual c = CellAt(e.RowIndex, e.ColumnIndex, out p);
-                if (c != null)
-                    c.OnClick(new PositionEventArgs(p, c));
-            };
-            View.CellDoubleClick += (s, e) =>
-            {
-                Position p;
-                CellVirtual c = CellAt(e.RowIndex, e.ColumnIndex, out p);
-                if (c != null)
-                    c.OnDoubleClick(new PositionEventArgs(p, c));
-            };
+            View.CellClick += (s, e) => WithCell(e.RowIndex, e.ColumnIndex, (c, p) => c.OnClick(new PositionEventArgs(p, c)));
+            View.CellDoubleClick += (s, e) => WithCell(e.RowIndex, e.ColumnIndex, (c, p) => c.OnDoubleClick(new PositionEventArgs(p, c)));
             View.KeyPress += (s, e) =>
             {
-                if (View.CurrentCell == null)
-                    return;
-                Position p;
-                CellVirtual c = CellAt(View.CurrentCell.RowIndex, View.CurrentCell.ColumnIndex, out p);
-                if (c != null)
-                    c.OnKeyPress(new PositionKeyPressEventArgs(p, c, e.KeyChar));
+                if (View.CurrentCell != null)
+                    WithCell(View.CurrentCell.RowIndex, View.CurrentCell.ColumnIndex, (c, p) => c.OnKeyPress(new PositionKeyPressEventArgs(p, c, e.KeyChar)));
             };
             View.CellBeginEdit += (s, e) =>
             {
-                Position p;
-                CellVirtual c = CellAt(e.RowIndex, e.ColumnIndex, out p);
-                PositionCancelEventArgs a = new PositionCancelEventArgs(p, c);
-                if (c != null)
+                e.Cancel = true;
+                WithCell(e.RowIndex, e.ColumnIndex, (c, p) =>
+                {
+                    PositionCancelEventArgs a = new PositionCancelEventArgs(p, c);
                     c.OnEditStarting(a);
-                e.Cancel = c == null || a.Cancel;
+                    e.Cancel = a.Cancel;
+                });
             };
-            View.CellValuePushed += (s, e) =>
-            {
-                Position p;
-                CellVirtual c = CellAt(e.RowIndex, e.ColumnIndex, out p);
-                if (c != null)
-                    c.SetValue(p, c.DataModel == null ? e.Value : c.DataModel.StringToValue(Convert.ToString(e.Value)));
-            };
+            View.CellValuePushed += (s, e) => WithCell(e.RowIndex, e.ColumnIndex, (c, p) =>
+                c.SetValue(p, c.DataModel == null ? e.Value : c.DataModel.StringToValue(Convert.ToString(e.Value))));
             Controls.Add(View);
             Columns = m_Columns.AsReadOnly();
             Rows = new RowInfoCollection(this);
@@ -223,10 +203,11 @@ namespace SourceGrid2
                 return;
             if (column < 0 || column >= View.ColumnCount || !View.Columns[column].Visible)
             {
-                DataGridViewColumn first = View.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-                if (first == null)
+                column = 0;
+                while (column < View.ColumnCount && !View.Columns[column].Visible)
+                    column++;
+                if (column == View.ColumnCount)
                     return;
-                column = first.Index;
             }
             if (View.IsHandleCreated)
                 View.CurrentCell = View[column, row];
@@ -267,10 +248,13 @@ namespace SourceGrid2
             }
         }
 
-        private CellVirtual CellAt(int viewRow, int viewColumn, out Position position)
+        // Runs action with the cell shown at the view's row and column (-1: a header), if any.
+        private void WithCell(int viewRow, int viewColumn, Action<CellVirtual, Position> action)
         {
-            position = new Position(viewRow + RowOffset, viewColumn + ColumnOffset);
-            return GetCell(position.Row, position.Column) as CellVirtual;
+            Position p = new Position(viewRow + RowOffset, viewColumn + ColumnOffset);
+            CellVirtual c = GetCell(p.Row, p.Column) as CellVirtual;
+            if (c != null)
+                action(c, p);
         }
 
         // A cell that cannot give its value (its data is being replaced) shows empty.
@@ -289,10 +273,11 @@ namespace SourceGrid2
 
         private void View_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            Position p;
-            CellVirtual c = CellAt(e.RowIndex, e.ColumnIndex, out p);
-            if (c != null && c.TextAlignment != 0)
-                e.CellStyle.Alignment = (DataGridViewContentAlignment)(int)c.TextAlignment;
+            WithCell(e.RowIndex, e.ColumnIndex, (c, p) =>
+            {
+                if (c.TextAlignment != 0)
+                    e.CellStyle.Alignment = (DataGridViewContentAlignment)(int)c.TextAlignment;
+            });
         }
 
         // Header cells show the values of the fixed row and column.
@@ -300,13 +285,15 @@ namespace SourceGrid2
         {
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 return;
-            Position p;
-            CellVirtual c = CellAt(e.RowIndex, e.ColumnIndex, out p);
             TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis;
-            if (c != null && c.TextAlignment == SourceLibrary.Drawing.ContentAlignment.MiddleCenter)
-                flags |= TextFormatFlags.HorizontalCenter;
+            WithCell(e.RowIndex, e.ColumnIndex, (c, p) =>
+            {
+                if (c.TextAlignment == SourceLibrary.Drawing.ContentAlignment.MiddleCenter)
+                    flags |= TextFormatFlags.HorizontalCenter;
+            });
+            object value = DisplayValue(e.RowIndex + RowOffset, e.ColumnIndex + ColumnOffset);
             e.PaintBackground(e.ClipBounds, false);
-            TextRenderer.DrawText(e.Graphics, Convert.ToString(DisplayValue(p.Row, p.Column)), e.CellStyle.Font, e.CellBounds, e.CellStyle.ForeColor, flags);
+            TextRenderer.DrawText(e.Graphics, Convert.ToString(value), e.CellStyle.Font, e.CellBounds, e.CellStyle.ForeColor, flags);
             e.Handled = true;
         }
     }

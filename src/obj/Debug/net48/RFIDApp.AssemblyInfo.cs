@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("RFIDApp")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+b0ac34e9e4acaecacdc26062e98ea893c5ec8d5a")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+944e1f32e9c27e2215a9adf4d555ee78c633f66d")]
 [assembly: System.Reflection.AssemblyProductAttribute("RFIDApp")]
 [assembly: System.Reflection.AssemblyTitleAttribute("RFIDApp")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]

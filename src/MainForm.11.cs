@@ -502,10 +502,8 @@ namespace RFIDApp
                     title = LangCVT[99] + " " + LangCVT[63] + ":";
                     msgString = string.Format("{0, -8} {1, -8}", title, c);
                     theString = theString + msgString + "\r\n";
-                    // This row repeats the same value c under a second label. The two rows always
-                    // match.
                     title = LangCVT[99] + " " + LangCVT[117] + ":";
-                    msgString = string.Format("{0, -8} {1, -8}", title, c);
+                    msgString = string.Format("{0, -8} {1, -8}", title, d);
                     theString = theString + msgString + "\r\n";
                     // The blank line closes the timing block so the report ends the same way as
                     // the motion layouts.

@@ -646,7 +646,7 @@ namespace RFIDApp
 
             s_SerialNolabel = this.serialNolabel;
             s_FileNamelabel = this.filenamelabel;
-            s_UnitTaglabel = this.unittaglabel;
+            s_UnitTaglabel = this.unittagvallabel;
 
             // Both status fields start at 0 until a logger has been read.
             RFIDRecordStatus.logrSetup = 0;

@@ -29,7 +29,7 @@ namespace RFIDApp
             string configstr = "";
 
             byte tmpValByte = 0;
-            uint baseTime = 0;
+            uint baseTime = m_RFID_App_Cfg.logger_time.baseTime;
             uint recordStart = 0;
             uint recordEnd = 0;//exclusively
             int recordData = 0;
@@ -324,10 +324,9 @@ namespace RFIDApp
 
                         // This format result is overwritten a few lines below before it is used.
                         valuestr2 = string.Format(fmtstr, fieldstr, valuestr);
-                        // baseTime and recordData are still 0 at this point, so recordStart comes
-                        // down to bias * 60 + recordEnd. The uint cast of a negative bias wraps
-                        // around. In unsigned arithmetic the sum still equals recordEnd + bias *
-                        // 60 whenever that result is non-negative.
+                        // recordData is 0, so recordStart is the logger base time + bias * 60 +
+                        // recordEnd. The uint cast of a negative bias wraps around; in unsigned
+                        // arithmetic the sum is still right whenever it is non-negative.
                         recordStart = (baseTime + (uint)(bias) * 60 + recordEnd + (uint)(recordData) * m_RFID_App_Cfg.logger_time.recordRate * 2);
 
                         dt = MainForm.DTTime.AddSeconds(recordStart);
@@ -545,8 +544,7 @@ namespace RFIDApp
                     fieldstr = LangCVT[184] + " " + LangCVT[99] + ":";//
 
                     valuestr2 = string.Format(fmtstr, fieldstr, valuestr);
-                    // This is the same start-time formula as in the shock branch. baseTime and
-                    // recordData are 0, so the result is recordEnd plus bias seconds.
+                    // This is the same start-time formula as in the shock branch.
                     recordStart = (baseTime + (uint)(bias) * 60 + recordEnd + (uint)(recordData) * m_RFID_App_Cfg.logger_time.recordRate * 2);
 
                     dt = MainForm.DTTime.AddSeconds(recordStart);

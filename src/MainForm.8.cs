@@ -182,7 +182,7 @@ namespace RFIDApp
                     maxval = initValue;
                     for (int chanI = 0; chanI < s_CdlPlot.Channels.Count; chanI++) 
                     {
-                        if ((s_CdlPlot.Channels[chanI].Count > 0) && (((PlotChannelTrace)(s_CdlPlot.Channels[chanI])).YAxisName == s_CdlPlot.YAxes[axisI].Name)) 
+                        if ((s_CdlPlot.Channels[chanI].Count > 0) && (s_CdlPlot.Channels[chanI].YAxisName == s_CdlPlot.YAxes[axisI].Name)) 
                         {
                             if (s_CdlPlot.Channels[chanI].YMaxScale > maxval) 
                             {

@@ -76,7 +76,8 @@ namespace RFIDApp
                 object value = grid.GetCell(row, c).GetValue(new Position(row, c));
                 if (value != null)
                 {
-                    g.DrawString(value.ToString(), font, Brushes.Black, new RectangleF(x, y, width, lineHeight));
+                    // Drawn at a point: Mono's printer graphics drops text laid out in a rectangle.
+                    g.DrawString(value.ToString(), font, Brushes.Black, x, y);
                 }
                 x += width;
             }

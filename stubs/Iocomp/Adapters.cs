@@ -73,7 +73,11 @@ namespace Iocomp.Classes
                     {
                         PrintPageEventArgs args = new PrintPageEventArgs(++page);
                         if (PrintPage != null) PrintPage(this, args);
-                        plot.Render(e.Graphics, e.MarginBounds);
+                        // Mono's printer graphics drops text laid out in rectangles unless the page unit is the
+                        // point, so the page is drawn in points (MarginBounds is in hundredths of an inch).
+                        e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
+                        System.Drawing.Rectangle m = e.MarginBounds;
+                        plot.Render(e.Graphics, new System.Drawing.Rectangle(m.X * 72 / 100, m.Y * 72 / 100, m.Width * 72 / 100, m.Height * 72 / 100));
                         e.HasMorePages = args.HasMorePages;
                     };
                     action(document);
@@ -107,13 +111,11 @@ namespace Iocomp.Classes
         public void DoButtonClickSelect() { mode = MouseMode.Select; }
 
         // The program enters its scroll mode with the axes-zoom button and leaves it with the
-        // axes-scroll button (scrollbtn_Click and the other buttons in MainForm.8.cs), so both
-        // buttons switch the one drag-to-scroll mode on and off.
-        public void DoButtonClickAxesScroll() { ToggleAxesScroll(); }
+        // axes-scroll button (scrollbtn_Click and the other buttons in MainForm.8.cs). Entering
+        // sets the mode, as scrollbtn may be clicked again after cursorbtn without leaving it.
+        public void DoButtonClickAxesScroll() { mode = mode == MouseMode.AxesScroll ? MouseMode.Select : MouseMode.AxesScroll; }
 
-        public void DoButtonClickAxesZoom() { ToggleAxesScroll(); }
-
-        void ToggleAxesScroll() { mode = mode == MouseMode.AxesScroll ? MouseMode.Select : MouseMode.AxesScroll; }
+        public void DoButtonClickAxesZoom() { mode = MouseMode.AxesScroll; }
 
         /// <summary>Shows the data cursors when all are hidden, hides them otherwise.</summary>
         public void DoButtonClickDataCursor() { plot.ToggleDataCursors(); }

@@ -1,6 +1,6 @@
 // Stand-in for the third-party plot control (a renderer), written from the program's callers
 // only: it stores axes, channels and their points and draws each visible channel as a plain
-// line (bars as upright lines) over its axes' Min..Min+Span, with simple scale labels.
+// line with its markers (bars as upright lines) over its axes' Min..Min+Span, with simple scale labels.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -8,6 +8,7 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 using Iocomp.Classes;
+using Iocomp.Types;
 
 namespace Iocomp.Instrumentation.Plotting
 {
@@ -34,7 +35,8 @@ namespace Iocomp.Instrumentation.Plotting
             DefaultGridLineColor = Color.Gray;
             // Changes (possibly from other threads) only bump a counter; the UI-thread timer repaints.
             refresh.Interval = 50;
-            refresh.Tick += delegate { if (version != paintedVersion) Invalidate(); };
+            // A partial repaint (e.g. where a closed dialog lay) does not count: the whole plot is redrawn.
+            refresh.Tick += delegate { if (version != paintedVersion) { paintedVersion = version; Invalidate(); } };
             refresh.Start();
         }
 
@@ -201,7 +203,23 @@ namespace Iocomp.Instrumentation.Plotting
                         else if (own.Visible) using (Pen alarm = own.Make(own.Color)) g.DrawLine(alarm, last.Value, at);
                     }
                     last = at;
+                    PlotMarker marker = trace == null ? null : custom && point.Marker != null ? point.Marker : trace.Markers;
+                    if (marker != null && marker.Visible && marker.Style != PlotMarkerStyle.None) DrawMarker(g, marker, channel.Color, at);
                 }
+            }
+        }
+
+        /// <summary>A filled marker Size pixels out from the point, in its fill colour (else the channel's).</summary>
+        static void DrawMarker(Graphics g, PlotMarker marker, Color color, PointF at)
+        {
+            float r = Math.Max(1, marker.Size);
+            using (SolidBrush brush = new SolidBrush(marker.Fill.Brush.SolidColor.IsEmpty ? color : marker.Fill.Brush.SolidColor))
+            {
+                if (marker.Style == PlotMarkerStyle.Diamond)
+                    g.FillPolygon(brush, new[] { new PointF(at.X, at.Y - r), new PointF(at.X + r, at.Y), new PointF(at.X, at.Y + r), new PointF(at.X - r, at.Y) });
+                else if (marker.Style == PlotMarkerStyle.Rectangle || marker.Style == PlotMarkerStyle.Square)
+                    g.FillRectangle(brush, at.X - r, at.Y - r, 2 * r, 2 * r);
+                else g.FillEllipse(brush, at.X - r, at.Y - r, 2 * r, 2 * r);
             }
         }
 
@@ -258,7 +276,6 @@ namespace Iocomp.Instrumentation.Plotting
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            paintedVersion = version;
             Render(e.Graphics, ClientRectangle);
             if (dragStart != null && ToolBarAdapter.mode == PlotToolBarAdapter.MouseMode.ZoomBox)
                 using (Pen pen = new Pen(Color.Gray) { DashStyle = DashStyle.Dash })

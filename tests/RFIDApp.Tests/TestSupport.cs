@@ -27,6 +27,12 @@ namespace RFIDApp.Tests
             Directory.CreateDirectory(Home);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Home);
             Environment.SetEnvironmentVariable("HOME", Home);
+            // xunit may run the program from a shadow copy, and Mono looks for the native
+            // stand-ins (libCR95HF.so, libwuw4.so) beside it: they are copied there before any call.
+            string bin = AppDomain.CurrentDomain.BaseDirectory, program = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
+            if (Path.GetFullPath(program).TrimEnd('/') != Path.GetFullPath(bin).TrimEnd('/'))
+                foreach (string lib in Directory.GetFiles(bin, "lib*.so"))
+                    File.Copy(lib, Path.Combine(program, Path.GetFileName(lib)), true);
         }
 
         /// <summary>Builds and shows the main window as the start does, with the given link (1 = RFID reader).</summary>

@@ -1,4 +1,4 @@
-// Stand-in for the third-party plot control's print and toolbar helpers (a renderer);
+// Stand-in for the Iocomp plot control's print and toolbar helpers (a renderer);
 // written from the program's callers only.
 using System;
 using Margins = System.Drawing.Printing.Margins;

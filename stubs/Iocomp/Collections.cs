@@ -1,4 +1,4 @@
-// Stand-in for the third-party plot control's object lists (a renderer); written from the
+// Stand-in for the Iocomp plot control's object lists (a renderer); written from the
 // program's callers only.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the third-party plot control's plot objects (axes, channels, data points,
+// Stand-in for the Iocomp plot control's plot objects (axes, channels, data points,
 // pens, cursors, annotations, labels): a renderer, written from the program's callers only.
 using System;
 using System.Collections.Generic;

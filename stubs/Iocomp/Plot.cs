@@ -1,4 +1,4 @@
-// Stand-in for the third-party plot control (a renderer), written from the program's callers
+// Stand-in for the Iocomp plot control (a renderer), written from the program's callers
 // only: it stores axes, channels and their points and draws each visible channel as a plain
 // line with its markers (bars as upright lines) over its axes' Min..Min+Span, with simple scale labels.
 using System;

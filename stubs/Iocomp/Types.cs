@@ -1,4 +1,4 @@
-// Stand-in for the third-party plot control's enums, handler types and event data
+// Stand-in for the Iocomp plot control's enums, handler types and event data
 // (a renderer); written from the program's callers only.
 using System;
 

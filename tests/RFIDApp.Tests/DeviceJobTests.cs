@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -87,7 +86,7 @@ namespace RFIDApp.Tests
         {
             TestSupport.OnModal = f =>
             {
-                FileDialog fd = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as FileDialog;
+                FileDialog fd = TestSupport.FileDialogOf(f);
                 if (fd != null)
                     fd.FileName = path;
                 f.DialogResult = fd != null ? DialogResult.OK : box;

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using SourceGrid2;
@@ -56,22 +55,14 @@ namespace RFIDApp.Tests
         /// <summary>Calls a handler while its file dialog is answered with the given path and OK.</summary>
         static void WithDialog(MainForm form, string handler, string path)
         {
-            TestSupport.OnModal = f =>
+            TestSupport.CallAnswering(f =>
             {
-                FileDialog fd = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as FileDialog;
+                FileDialog fd = TestSupport.FileDialogOf(f);
                 if (fd == null)
                     return;
                 fd.FileName = path;
                 f.DialogResult = DialogResult.OK;
-            };
-            try
-            {
-                TestSupport.Call(form, handler, null, EventArgs.Empty);
-            }
-            finally
-            {
-                TestSupport.OnModal = null;
-            }
+            }, form, handler, null, EventArgs.Empty);
         }
 
         static MainForm Open(byte[] image)
@@ -193,15 +184,8 @@ namespace RFIDApp.Tests
             using (MainForm form = Open(TempHum))
             {
                 string text = null;
-                TestSupport.OnModal = f => { if (f is ViewConfigForm) text = ((ViewConfigForm)f).datasummarytextBox.Text; };
-                try
-                {
-                    TestSupport.Call(form, "viewSummaryToolStripMenuItem_Click", null, EventArgs.Empty);
-                }
-                finally
-                {
-                    TestSupport.OnModal = null;
-                }
+                TestSupport.CallAnswering(f => { if (f is ViewConfigForm) text = ((ViewConfigForm)f).datasummarytextBox.Text; },
+                    form, "viewSummaryToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Contains("CDL-RFH8K", text);
                 Assert.Contains("TEST UNIT 1", text);
                 Assert.Contains("First Sample:        01/15/2024 10:00:00", text);

@@ -77,22 +77,14 @@ namespace RFIDApp.Tests
         /// <summary>Calls a handler while filling in its dialog with fill; the dialog is then closed with OK.</summary>
         static void WithDialog<T>(MainForm form, string handler, Action<T> fill) where T : Form
         {
-            TestSupport.OnModal = f =>
+            TestSupport.CallAnswering(f =>
             {
                 if (f is T)
                 {
                     fill((T)f);
                     f.DialogResult = DialogResult.OK;
                 }
-            };
-            try
-            {
-                TestSupport.Call(form, handler, null, EventArgs.Empty);
-            }
-            finally
-            {
-                TestSupport.OnModal = null;
-            }
+            }, form, handler, null, EventArgs.Empty);
         }
 
         // After opening, X spans the samples (0..7 min); the test zooms in once (1.75..5.25 min,
@@ -267,15 +259,8 @@ namespace RFIDApp.Tests
                 Assert.Equal(Color.Red.ToArgb(), t[3].Trace.Color.ToArgb());
 
                 string text = null;
-                TestSupport.OnModal = f => { if (f is ViewConfigForm) text = ((ViewConfigForm)f).datasummarytextBox.Text; };
-                try
-                {
-                    TestSupport.Call(form, "viewSummaryToolStripMenuItem_Click", null, EventArgs.Empty);
-                }
-                finally
-                {
-                    TestSupport.OnModal = null;
-                }
+                TestSupport.CallAnswering(f => { if (f is ViewConfigForm) text = ((ViewConfigForm)f).datasummarytextBox.Text; },
+                    form, "viewSummaryToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Contains("Active               Yes       Yes       Yes       No", text);
                 Assert.Contains("Type                 High      Low       High      -", text);
                 Assert.Contains("Value                30.0°C    0.0°C     80%       -", text);
@@ -395,15 +380,8 @@ namespace RFIDApp.Tests
                 CheckBox check = TestSupport.Get<CheckBox>(form, new[] { "alm1OncheckBox", "alm2OnCheckbox", "alm3OncheckBox", "alm4OncheckBox" }[alarm - 1]);
                 check.Checked = on;
                 box.Text = value;
-                TestSupport.OnModal = f => { if (f is InvalidValueDlg) f.DialogResult = DialogResult.OK; };
-                try
-                {
-                    Assert.Equal(valid, (bool)TestSupport.Call(form, "IsAllValueValid", true));
-                }
-                finally
-                {
-                    TestSupport.OnModal = null;
-                }
+                Assert.Equal(valid, (bool)TestSupport.CallAnswering(f => { if (f is InvalidValueDlg) f.DialogResult = DialogResult.OK; },
+                    form, "IsAllValueValid", true));
                 Assert.Equal(shown, box.Text);
             }
         }

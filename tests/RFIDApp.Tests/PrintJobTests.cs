@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -51,9 +50,9 @@ namespace RFIDApp.Tests
         /// </summary>
         static void Run(object target, string handler, string path = null)
         {
-            TestSupport.OnModal = f =>
+            TestSupport.CallAnswering(f =>
             {
-                FileDialog fd = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as FileDialog;
+                FileDialog fd = TestSupport.FileDialogOf(f);
                 if (fd != null)
                 {
                     fd.FileName = path;
@@ -63,15 +62,7 @@ namespace RFIDApp.Tests
                 Button b = Buttons(f).FirstOrDefault(c => c.Text == "Print") ?? Buttons(f).FirstOrDefault(c => c.Text == "OK");
                 if (b != null)
                     b.PerformClick();
-            };
-            try
-            {
-                TestSupport.Call(target, handler, null, EventArgs.Empty);
-            }
-            finally
-            {
-                TestSupport.OnModal = null;
-            }
+            }, target, handler, null, EventArgs.Empty);
         }
 
         static IEnumerable<Button> Buttons(Control c)
@@ -140,21 +131,19 @@ namespace RFIDApp.Tests
                 int pages = 0;
                 Iocomp.Delegates.PrintPageEventHandler count = (s, e) => pages++;
                 MainForm.s_CdlPlot.PrintAdapter.PrintPage += count;
-                TestSupport.OnModal = f =>
-                {
-                    if (!(f is PrintPreviewDialog))
-                        return;
-                    header = MainForm.s_CdlPlot.Labels[0].Visible ? MainForm.s_CdlPlot.Labels[0].Text : "";
-                    // The preview draws its pages when it is painted.
-                    ((PrintPreviewDialog)f).PrintPreviewControl.Refresh();
-                };
                 try
                 {
-                    TestSupport.Call(pd, "previewBtn_Click", null, EventArgs.Empty);
+                    TestSupport.CallAnswering(f =>
+                    {
+                        if (!(f is PrintPreviewDialog))
+                            return;
+                        header = MainForm.s_CdlPlot.Labels[0].Visible ? MainForm.s_CdlPlot.Labels[0].Text : "";
+                        // The preview draws its pages when it is painted.
+                        ((PrintPreviewDialog)f).PrintPreviewControl.Refresh();
+                    }, pd, "previewBtn_Click", null, EventArgs.Empty);
                 }
                 finally
                 {
-                    TestSupport.OnModal = null;
                     MainForm.s_CdlPlot.PrintAdapter.PrintPage -= count;
                 }
                 Assert.NotEqual(0, pages);

@@ -62,6 +62,26 @@ namespace RFIDApp.Tests
             }
         }
 
+        /// <summary>Calls a method as Call does, with onModal answering the modal windows it opens.</summary>
+        public static object CallAnswering(Action<Form> onModal, object target, string name, params object[] args)
+        {
+            OnModal = onModal;
+            try
+            {
+                return Call(target, name, args);
+            }
+            finally
+            {
+                OnModal = null;
+            }
+        }
+
+        /// <summary>The file dialog behind a modal window (Mono keeps it in the window's owner field), or null.</summary>
+        public static FileDialog FileDialogOf(Form f)
+        {
+            return f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as FileDialog;
+        }
+
         public static T Get<T>(object target, string field)
         {
             Type type = target as Type ?? target.GetType();

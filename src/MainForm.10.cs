@@ -905,8 +905,8 @@ namespace RFIDApp
                 try
                 {
                     strFileName = dlgSave.FileName;
-                    // This remembers the folder for the next dialog. A path with no backslash
-                    // would make Substring throw, and the catch below reports it.
+                    // This remembers the folder for the next dialog. A path with no directory
+                    // separator would make Substring throw, and the catch below reports it.
                     m_FilePath = strFileName.Substring(0, strFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                     // The file is truncated or created. If ExportDataTable throws, Close is never
                     // reached and the stream stays open until it is finalized.

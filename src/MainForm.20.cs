@@ -825,7 +825,7 @@ namespace RFIDApp
                 int ret;
                 fileTemp1 = fdlg1.FileName;
                 // Remembers the folder so the next dialog opens there. The path must contain a
-                // backslash for Substring to work.
+                // directory separator for Substring to work.
                 m_FilePath = fileTemp1.Substring(0, fileTemp1.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                 try
                 {

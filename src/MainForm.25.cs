@@ -87,10 +87,10 @@ namespace RFIDApp
         // The update server is a setting (RFIDAPP_UPDATE_SERVER), never a fixed address.
         public static string m_MonarchFileServer = Environment.GetEnvironmentVariable("RFIDAPP_UPDATE_SERVER") ?? "http://localhost/";
         public static string m_OmegaFileServer = m_MonarchFileServer;
-        public static string m_MonarchScript = "Monarch/update.txt";
-        public static string m_MonarchStartScript = "Monarch/startupdate.txt";
-        public static string m_OmegaScript = "Omega/update.txt";
-        public static string m_OmegaStartScript = "Omega/startupdate.txt";
+        public static string m_MonarchScript = "update.txt";
+        public static string m_MonarchStartScript = "startupdate.txt";
+        public static string m_OmegaScript = "update.txt";
+        public static string m_OmegaStartScript = "startupdate.txt";
 
         public struct S_MKT
         {

@@ -408,7 +408,7 @@ namespace RFIDApp
                 {
                     inputFilePath = (string)openFileDialog.FileName;
                     // This keeps the folder so that the next dialog opens where the last file was.
-                    // It assumes a backslash is present in the path.
+                    // It assumes a directory separator is present in the path.
                     m_FilePath = inputFilePath.Substring(0, inputFilePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                     // FileShare.None fails the open if another process holds the file. The empty
                     // catch below then drops the action silently.

@@ -173,8 +173,4 @@ int CR95HFDLL_getMCUrev(unsigned char *out)
 
 int CR95HFDLL_USBconnect(void) { return 0; }
 int CR95HFDLL_USBhandlecheck(void) { return 0; }
-int CR95HFDll_Echo(unsigned char *out) { (void)out; return 0; }
-int CR95HFDLL_getInterfacePinState(unsigned char *out) { (void)out; return 0; }
 int CR95HFDll_SendIRQPulse(unsigned char *out) { (void)out; return 0; }
-int CR95HFDll_STCmd(const unsigned char *request, unsigned char *out) { (void)request; (void)out; return 0; }
-int CR95HFDll_Idn(unsigned char *out) { (void)out; return 0; }

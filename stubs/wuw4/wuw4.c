@@ -1,6 +1,6 @@
 /*
  * Stand-in for wuw4.dll, the web update client. Built as libwuw4.so, which Mono loads for
- * DllImport("wuw4.dll"). No update is fetched: each call notes the URL it was given on stderr
+ * DllImport("wuw4.dll"). No update is fetched: WebUpdate notes the URL it was given on stderr
  * and returns 1 at once (the program calls it on the UI thread).
  */
 #include <stdio.h>
@@ -8,11 +8,5 @@
 int WebUpdate(const char *url)
 {
     fprintf(stderr, "wuw4: WebUpdate %s\n", url ? url : "");
-    return 1;
-}
-
-int WebUpdateWait(const char *url, unsigned timeout)
-{
-    fprintf(stderr, "wuw4: WebUpdateWait %s (%u ms)\n", url ? url : "", timeout);
     return 1;
 }

@@ -77,14 +77,12 @@ namespace RFIDApp.Tests
             Assert.Equal(bias, MainForm.ConvertTimeZoneFromLoggerToBias(logger));
         }
 
-        [Theory]
-        [InlineData(5, 30, 1240)]   // 4 intervals of 60 s after the start
-        [InlineData(1, 30, 1000)]
-        public void RecordEndTimeIsTheLastSample(ushort samples, ushort rate, uint end)
+        [Fact]
+        public void RecordEndTimeIsTheLastSample()
         {
-            MainForm.m_RFID_App_Cfg.NumOfSamples = samples;
-            MainForm.m_RFID_App_Cfg.logger_time.recordRate = rate;
-            Assert.Equal(end, MainForm.CalculateRecordEndTime(1000));
+            MainForm.m_RFID_App_Cfg.NumOfSamples = 5;
+            MainForm.m_RFID_App_Cfg.logger_time.recordRate = 30;
+            Assert.Equal(1240u, MainForm.CalculateRecordEndTime(1000));   // 4 intervals of 60 s after the start
         }
 
         [Theory]

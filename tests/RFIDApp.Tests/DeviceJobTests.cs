@@ -171,6 +171,46 @@ namespace RFIDApp.Tests
         }
 
         [Fact]
+        public void DefaultConfigurationSetsUpABlankTag()
+        {
+            // The program reads DefaultConfig beside Application.StartupPath, here the test host's folder.
+            string defaults = Path.Combine(Application.StartupPath, "DefaultConfig");
+            bool copied = !Directory.Exists(defaults);
+            if (copied)
+            {
+                Directory.CreateDirectory(defaults);
+                foreach (string bin in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DefaultConfig")))
+                    File.Copy(bin, Path.Combine(defaults, Path.GetFileName(bin)));
+            }
+            try
+            {
+                using (MainForm form = NewForm(Enumerable.Repeat((byte)0xFF, 8192).ToArray()))
+                {
+                    Ctl<TabControl>(form, "applicationtabControl").SelectedTab = Ctl<TabPage>(form, "devicesetuptabPage");
+                    TestSupport.Call(form, "readconfigbtn_Click", null, EventArgs.Empty);
+                    Assert.True(Ctl<TabControl>(form, "unknownDevicetabControl").Visible);
+                    Ctl<ComboBox>(form, "availableLoggerTypecomboBox").SelectedItem = form.Default_Temp_Logger_STR;
+                    Ctl<TextBox>(form, "unknowDeviceSerialNumtextBox").Text = "258";   // the warehouse number
+                    Answer(null, DialogResult.Yes);
+                    TestSupport.Call(form, "writeDefaultCfgBtn_Click", null, EventArgs.Empty);
+                    PumpWhile(() => Ctl<Timer>(form, "rfidwritetimer").Enabled);
+                    TestSupport.OnModal = null;
+
+                    byte[] expected = File.ReadAllBytes(Path.Combine(defaults, form.Default_Temp_Logger_FILE));
+                    expected[9] = 1; expected[10] = 2;
+                    expected[33] |= 0x80;                  // the new-configuration flag
+                    Assert.Equal(expected, File.ReadAllBytes(Logger.TagFile).Take(64));
+                    Assert.Equal("CDL-RFT8K  1.00", Text(form, "loggertypelabel"));
+                }
+            }
+            finally
+            {
+                if (copied)
+                    Directory.Delete(defaults, true);
+            }
+        }
+
+        [Fact]
         public void ReadMemoryButtonUploadsSavesAndPlots()
         {
             using (MainForm form = NewForm(Logger.Temperature))

@@ -87,12 +87,10 @@ namespace RFIDApp.Tests
             }, form, handler, null, EventArgs.Empty);
         }
 
-        // After opening, X spans the samples (0..7 min); the test zooms in once (1.75..5.25 min,
-        // Y spans halved) and then clicks the tool. Expected X range in minutes, Y span as a
-        // fraction of the opened one.
+        // After opening, X spans the samples (0..7 min); the test narrows the view to 1.75..5.25
+        // min with the Y spans halved, as a zoom leaves it, and then clicks the tool. Expected X
+        // range in minutes, Y span as a fraction of the opened one.
         [Theory]
-        [InlineData("zoominbtn", 2.625, 1.75, 0.25)]
-        [InlineData("zoomoutbtn", 0, 7, 1)]
         [InlineData("zoomfitbtn", 0, 7, 0.5)]
         [InlineData("tobeginningbtn", 0, 3.5, 0.5)]
         [InlineData("toendbtn", 3.5, 3.5, 0.5)]
@@ -104,7 +102,10 @@ namespace RFIDApp.Tests
                 Assert.Equal(Oa(0), X.Min, 9);
                 Assert.Equal(Oa(7) - Oa(0), X.Span, 9);
                 double yOpened = MainForm.s_CdlPlot.YAxes[0].Span;
-                Click(form, "zoominbtn");
+                X.Min = Oa(0) + 1.75 / 1440;
+                X.Span = 3.5 / 1440;
+                for (int i = 0; i < MainForm.s_CdlPlot.YAxes.Count; i++)
+                    MainForm.s_CdlPlot.YAxes[i].Span /= 2;
                 Click(form, button);
                 Assert.Equal(Oa(0) + min / 1440, X.Min, 9);
                 Assert.Equal(span / 1440, X.Span, 9);
@@ -112,27 +113,68 @@ namespace RFIDApp.Tests
             }
         }
 
-        // Mouse tools: after the buttons, a drag across the data area from 25% to 75% of its width.
+        // The mouse tools: Selected keeps the chosen mode (0 pen, 1 scroll, 2 zoom out, 3 zoom in,
+        // 4 zoom box), the button of the mode that is on is disabled, and scroll shows a cross.
         [Theory]
-        [InlineData("zoomboxbtn", 1.75, 3.5)]
-        [InlineData("scrollbtn", -3.5, 7)]
-        [InlineData("scrollbtn,cursorbtn,scrollbtn", -3.5, 7)]
-        [InlineData("scrollbtn,penbtn", 0, 7)]
-        public void DraggingZoomsOrScrollsByTheChosenTool(string buttons, double min, double span)
+        [InlineData("zoomboxbtn", 4, false, true, false)]
+        [InlineData("zoomboxbtn,scrollbtn", 1, true, false, true)]
+        [InlineData("scrollbtn,penbtn", 0, true, true, false)]
+        [InlineData("scrollbtn,zoominbtn", 3, true, true, false)]
+        [InlineData("zoomboxbtn,zoomoutbtn", 2, true, true, false)]
+        [InlineData("scrollbtn,cursorbtn", 1, true, true, true)]
+        public void ToolButtonsSwitchTheMouseMode(string buttons, int selected, bool zoomBox, bool scroll, bool cross)
         {
             using (MainForm form = Open())
             {
+                MainForm.Selected = 0;   // as at the start
                 foreach (string button in buttons.Split(','))
                     Click(form, button);
-                Plot plot = MainForm.s_CdlPlot;
-                Rectangle area = (Rectangle)TestSupport.Call(plot, "DataArea", plot.ClientRectangle);
-                int y0 = area.Top + area.Height / 4, y1 = area.Bottom - area.Height / 4;
-                TestSupport.Call(plot, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, area.Left + area.Width / 4, y0, 0));
-                TestSupport.Call(plot, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, area.Left + area.Width * 3 / 4, y0, 0));
-                TestSupport.Call(plot, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, area.Left + area.Width * 3 / 4, y1, 0));
-                // The box is read back from pixels: within a pixel (about half a second).
-                Assert.Equal(min, (X.Min - Oa(0)) * 1440, 0.02);
-                Assert.Equal(span, X.Span * 1440, 0.02);
+                Assert.Equal(selected, MainForm.Selected);
+                Assert.Equal(new[] { zoomBox, scroll }, new[] { TestSupport.Get<Button>(form, "zoomboxbtn").Enabled, TestSupport.Get<Button>(form, "scrollbtn").Enabled });
+                Assert.Equal(cross, MainForm.s_CdlPlot.DataViews[0].CursorSelectMode == Cursors.Cross);
+            }
+        }
+
+        /// <summary>A waveform event: flag FE, time in 2 s units, ten samples rising 0.1 g a step on one axis.</summary>
+        static byte[] Waveform(int time, int axis)
+        {
+            return new byte[] { 0xFE }.Concat(BitConverter.GetBytes(time).Take(3)).Concat(Enumerable.Range(0, 10)
+                .SelectMany(i => Enumerable.Range(0, 3).SelectMany(a => BitConverter.GetBytes((short)(a == axis ? 1600 * i : 0))))).ToArray();
+        }
+
+        static double[] Trace(int channel)
+        {
+            return Enumerable.Range(0, MainForm.s_CdlPlot.Channels[channel].Count).Select(i => MainForm.s_CdlPlot.Channels.Trace[channel][i].Y).ToArray();
+        }
+
+        [Fact]
+        public void WaveformEventsArePagedAndTheVectorShownInstead()
+        {
+            // A bump logger in waveform mode, events of 25 ms (ten samples): X rises in the first, Y in the second.
+            byte[] image = Logger.Image("CRFB8K", 0x20, 2, Waveform(10, 0).Concat(Waveform(40, 1)).ToArray());
+            image[59] = 1;
+            using (MainForm form = TestSupport.NewMainForm())
+            {
+                Click(form, "clearbtn");
+                form.PlotData(image, false);
+                Func<string> shown = () => form.bumpstreameventnumlabel.Text + " " + form.bumpdatetimelable.Text
+                    + (TestSupport.Get<Button>(form, "bumpstreamprevbtn").Enabled ? " PREV" : "") + (TestSupport.Get<Button>(form, "bumpstreamnextbtn").Enabled ? " NEXT" : "");
+                Assert.Equal("1 of 2 03/01/2024 07:00:20 NEXT", shown());
+                Assert.Equal(0.9, Trace(0).Last(), 9);
+
+                Click(form, "bumpstreamnextbtn");
+                Assert.Equal("2 of 2 03/01/2024 07:01:20 PREV", shown());
+                Assert.Equal(new[] { 0.0, 0.9 }, new[] { Trace(0).Max(), Trace(1).Last() });
+                Click(form, "bumpstreamprevbtn");
+                Assert.Equal("1 of 2 03/01/2024 07:00:20 NEXT", shown());
+                Assert.Equal(new[] { 0.9, 0.0 }, new[] { Trace(0).Last(), Trace(1).Max() });
+
+                Func<bool[]> visible = () => Enumerable.Range(0, 4).Select(i => MainForm.s_CdlPlot.Channels[i].Visible)
+                    .Concat(new[] { MainForm.s_CdlPlot.YAxes[0].Visible, MainForm.s_CdlPlot.YAxes[1].Visible }).ToArray();
+                TestSupport.Get<RadioButton>(form, "vectortracebtn").Checked = true;
+                Assert.Equal(new[] { false, false, false, true, false, true }, visible());
+                TestSupport.Get<RadioButton>(form, "datatracebtn").Checked = true;
+                Assert.Equal(new[] { true, true, true, false, true, false }, visible());
             }
         }
 

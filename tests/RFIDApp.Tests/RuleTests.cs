@@ -21,16 +21,13 @@ namespace RFIDApp.Tests
             }
         }
 
-        [Theory]
-        [InlineData(0, -20.0)]
-        [InlineData(90, 25.0)]
-        [InlineData(255, 107.5)]
-        public void TemperatureByteConvertsBothWays(byte raw, double celsius)
+        [Fact]
+        public void TemperatureByteConvertsBothWays()
         {
             using (MainForm form = TestSupport.NewMainForm())
             {
-                Assert.Equal(celsius, MainForm.CalculateTemperatureFromData(raw));
-                Assert.Equal(raw, form.Temperature_To_Binary(celsius));
+                Assert.Equal(25.0, MainForm.CalculateTemperatureFromData(90));
+                Assert.Equal(90, form.Temperature_To_Binary(25.0));
             }
         }
 

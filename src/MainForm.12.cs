@@ -648,6 +648,12 @@ namespace RFIDApp
 
             // The summary file has to exist before Print is called, because the PrintPage handler
             // reads it line by line.
+            if (printReader != null)
+            {
+                printReader.Close();
+                printReader.Dispose();
+                printReader = null;
+            }
             SaveDataTableSummaryToFile(m_TempSummaryFileName);
             try
             {

@@ -1148,7 +1148,8 @@ namespace RFIDApp
                 m_PrintSummaryPageCount = 0;
 
                 // On the last page the reader is closed and the temporary summary file is deleted.
-                // A print job that is cancelled before reaching this point leaves both in place.
+                // A print job that is cancelled before reaching this point leaves both in place
+                // until the next print job closes the reader.
                 if (printReader != null)
                 {
                     printReader.Close();

@@ -582,6 +582,12 @@ namespace RFIDApp
                 pDevConfig.closebtn.Focus();//focus the buttom so there is no default focus in the text box
                 if (pDevConfig.ShowDialog() == DialogResult.OK)
                 {
+                    if (printReader != null)
+                    {
+                        printReader.Close();
+                        printReader.Dispose();
+                        printReader = null;
+                    }
                     SaveSummaryToFile(m_TempSummaryFileName);
                     if (File.Exists(m_TempSummaryFileName))
                     {

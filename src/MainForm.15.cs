@@ -226,7 +226,10 @@ public partial class MainForm : Form
         else
         {
             // Axis triggers are read from alarmStatus bits 3, 5 and 7 for X, Y and Z. Boxes are
-            // only ever set here, never cleared.
+            // cleared first, then set from the bits.
+            bumpTriggerXcheckBox.Checked = false;
+            bumpTriggerYcheckBox.Checked = false;
+            bumpTriggerZcheckBox.Checked = false;
             if ((byte)(((byte)(m_RFID_App_Cfg.logger_alarm.alarmStatus >> 3)) & 1) == 1)
                 bumpTriggerXcheckBox.Checked = true;
             if ((byte)(((byte)(m_RFID_App_Cfg.logger_alarm.alarmStatus >> 5)) & 1) == 1)
@@ -991,6 +994,7 @@ public partial class MainForm : Form
         }
         catch (Exception e)
         {
+            result = -1;
             MessageBox.Show(e.Message);
         }
         return result;

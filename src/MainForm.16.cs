@@ -263,6 +263,7 @@ namespace RFIDApp
                     {
                         return;
                     }
+                    iEndIndex = dataArray.Length;
                 }
 
                 if ((m_DeviceName == CRFT8KLOGGERNAME) || (m_DeviceName == CRFL8KLOGGERNAME))

@@ -712,9 +712,8 @@ namespace RFIDApp
 		public double ResolveFractionDegC(double valC)
 		{
 			double newVal = valC;
-			string strValC = valC.ToString("F1");
-			// This assumes "." as the decimal separator. Under a comma culture IndexOf returns -1
-			// and the whole string is parsed.
+			string strValC = valC.ToString("F1", System.Globalization.CultureInfo.InvariantCulture);
+			// The invariant culture is used so "." is always the decimal separator.
 			Int16 val3 = Convert.ToInt16(strValC.Remove(0, strValC.IndexOf(".") + 1));
 
 			if (val3 >= 1 && val3 <= 3)

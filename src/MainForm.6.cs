@@ -228,13 +228,13 @@ namespace RFIDApp
                         else
                         {
                             // The last event can straddle a 4-byte block boundary, so one or two
-                            // blocks are read. The scan below takes the first flag byte it finds
-                            // in them.
+                            // blocks are read. The scan below starts at the record's offset within
+                            // the first block.
                             GetEndBlocks(out blocks);
 
                             ReadBlocks(blocks, out TwentyFourBytes);
 
-                            for (int i = 0; i < TwentyFourBytes.Length; i++)
+                            for (int i = GetNumberOfBytesBeforeLastEvent() % 4; i < TwentyFourBytes.Length; i++)
                             {
                                 if (TwentyFourBytes[i] == m_BumpEventFlag)
                                 {
@@ -273,13 +273,15 @@ namespace RFIDApp
                     cfgView.m_RecordStartDT = start;
                     cfgView.m_RecordEndDT = end;
                     cfgView.Show();
-                    // ResetToReady runs only after the view opens. Any earlier return or exception
-                    // skips it.
+                    // ResetToReady runs after the view opens, or when an exception occurs. Any
+                    // earlier return skips it.
                     ResetToReady();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Quick read failed. " + ex.Message);
+                ResetToReady();
             }
         }
 
@@ -410,8 +412,8 @@ namespace RFIDApp
                     // This keeps the folder so that the next dialog opens where the last file was.
                     // It assumes a directory separator is present in the path.
                     m_FilePath = inputFilePath.Substring(0, inputFilePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
-                    // FileShare.None fails the open if another process holds the file. The empty
-                    // catch below then drops the action silently.
+                    // FileShare.None fails the open if another process holds the file. The catch
+                    // below then shows why.
                     FileStream openFilestream = new FileStream(inputFilePath, FileMode.Open, FileAccess.Read, FileShare.None);
                     byte[] m_FileData = new byte[openFilestream.Length];
                     // A single Read call is taken as filling the whole buffer, which is what the
@@ -450,7 +452,7 @@ namespace RFIDApp
                             // lookup it is used directly as a file index.
                             ind = GetNumberOfBytesBeforeLastEvent();
                             // A file shorter than this offset throws here. The outer catch then
-                            // skips showing the view.
+                            // shows why instead of the view.
                             if (m_FileData[ind] == m_BumpEventFlag)
                             {
                                 try
@@ -483,8 +485,9 @@ namespace RFIDApp
                     cfgView.Show();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Quick read failed. " + ex.Message);
             }
         }
 
@@ -720,9 +723,9 @@ namespace RFIDApp
                     {
                         if (m_HourFormat == Hour24Format)
                         {
-                            // In 24-hour mode the milliseconds are appended without padding, so 5
-                            // ms shows as ".5" and not ".005".
-                            hourS = dt.ToString(m_HourFormat, DefaultCulture) + "." + dt.Millisecond.ToString();
+                            // In 24-hour mode the milliseconds are appended as three digits, so 5
+                            // ms shows as ".005".
+                            hourS = dt.ToString(m_HourFormat, DefaultCulture) + "." + dt.Millisecond.ToString("d3");
                         }
                         else
                         {

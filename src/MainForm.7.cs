@@ -34,7 +34,10 @@ namespace RFIDApp
                     // Switching units rewrites the alarm value boxes and m_AlmValues so that the
                     // stored limits always match the unit shown on the labels. Each block only
                     // runs when its label still shows the other unit, so choosing the current unit
-                    // again changes nothing.
+                    // again changes nothing. The bump alarm boxes share slots 0 and 1 with alarms
+                    // 1 and 2, so they compare with the slots as they were before this switch and
+                    // write them back only when they held those values.
+                    VALUECONVERT_S[] almValuesOld = (VALUECONVERT_S[])m_AlmValues.Clone();
                     if (tmpAppPrefdlg.degCbtn.Checked)
                     {
                         m_Degree = DEGREEC;
@@ -134,36 +137,42 @@ namespace RFIDApp
                             bumpalm1unitlabel.Text = "°C";
                             tmpval = double.Parse(bumpalm1valuetextBox.Text.Trim());
 
-                            if (tmpval == m_AlmValues[0].displayValue)
+                            if (tmpval == almValuesOld[0].displayValue)
                             {
-                                cvt = FarenheitToCelsius(m_AlmValues[0].realValue);
+                                cvt = FarenheitToCelsius(almValuesOld[0].realValue);
                             }
                             else
                             {
                                 cvt = FarenheitToCelsius(tmpval);
                             }
                             bumpalm1valuetextBox.Text = cvt.ToString("F1");
-                            m_AlmValues[0].useRealValue = true;
-                            m_AlmValues[0].realValue = cvt;
-                            m_AlmValues[0].displayValue = double.Parse(bumpalm1valuetextBox.Text);
+                            if (tmpval == almValuesOld[0].displayValue)
+                            {
+                                m_AlmValues[0].useRealValue = true;
+                                m_AlmValues[0].realValue = cvt;
+                                m_AlmValues[0].displayValue = double.Parse(bumpalm1valuetextBox.Text);
+                            }
                         }
                         if (bumpalm2unitlabel.Text == "°F")
                         {
                             bumpalm2unitlabel.Text = "°C";
                             tmpval = double.Parse(bumpalm2valuetextBox.Text.Trim());
 
-                            if (tmpval == m_AlmValues[1].displayValue)
+                            if (tmpval == almValuesOld[1].displayValue)
                             {
-                                cvt = FarenheitToCelsius(m_AlmValues[1].realValue);
+                                cvt = FarenheitToCelsius(almValuesOld[1].realValue);
                             }
                             else
                             {
                                 cvt = FarenheitToCelsius(tmpval);
                             }
                             bumpalm2valuetextBox.Text = cvt.ToString("F1");
-                            m_AlmValues[1].useRealValue = true;
-                            m_AlmValues[1].realValue = cvt;
-                            m_AlmValues[1].displayValue = double.Parse(bumpalm2valuetextBox.Text);
+                            if (tmpval == almValuesOld[1].displayValue)
+                            {
+                                m_AlmValues[1].useRealValue = true;
+                                m_AlmValues[1].realValue = cvt;
+                                m_AlmValues[1].displayValue = double.Parse(bumpalm2valuetextBox.Text);
+                            }
                         }
                     }
                     else
@@ -254,36 +263,42 @@ namespace RFIDApp
                             bumpalm1unitlabel.Text = "°F";
                             tmpval = double.Parse(bumpalm1valuetextBox.Text.Trim());
 
-                            if (tmpval == m_AlmValues[0].displayValue)
+                            if (tmpval == almValuesOld[0].displayValue)
                             {
-                                cvt = CelsiusToFarenheit(m_AlmValues[0].realValue);
+                                cvt = CelsiusToFarenheit(almValuesOld[0].realValue);
                             }
                             else
                             {
                                 cvt = CelsiusToFarenheit(tmpval);
                             }
                             bumpalm1valuetextBox.Text = cvt.ToString("F0");
-                            m_AlmValues[0].useRealValue = true;
-                            m_AlmValues[0].realValue = cvt;
-                            m_AlmValues[0].displayValue = double.Parse(bumpalm1valuetextBox.Text);
+                            if (tmpval == almValuesOld[0].displayValue)
+                            {
+                                m_AlmValues[0].useRealValue = true;
+                                m_AlmValues[0].realValue = cvt;
+                                m_AlmValues[0].displayValue = double.Parse(bumpalm1valuetextBox.Text);
+                            }
                         }
                         if (bumpalm2unitlabel.Text == "°C")
                         {
                             bumpalm2unitlabel.Text = "°F";
                             tmpval = double.Parse(bumpalm2valuetextBox.Text.Trim());
 
-                            if (tmpval == m_AlmValues[1].displayValue)
+                            if (tmpval == almValuesOld[1].displayValue)
                             {
-                                cvt = CelsiusToFarenheit(m_AlmValues[1].realValue);
+                                cvt = CelsiusToFarenheit(almValuesOld[1].realValue);
                             }
                             else
                             {
                                 cvt = CelsiusToFarenheit(tmpval);
                             }
                             bumpalm2valuetextBox.Text = cvt.ToString("F0");
-                            m_AlmValues[1].useRealValue = true;
-                            m_AlmValues[1].realValue = cvt;
-                            m_AlmValues[1].displayValue = double.Parse(bumpalm2valuetextBox.Text);
+                            if (tmpval == almValuesOld[1].displayValue)
+                            {
+                                m_AlmValues[1].useRealValue = true;
+                                m_AlmValues[1].realValue = cvt;
+                                m_AlmValues[1].displayValue = double.Parse(bumpalm2valuetextBox.Text);
+                            }
                         }
                     }
 

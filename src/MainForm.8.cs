@@ -476,8 +476,8 @@ namespace RFIDApp
             }
             scrollbtn.Enabled = false;
 
-            // The scroll mode is entered through the axes-zoom toolbar call.
-            dataplot.ToolBarAdapter.DoButtonClickAxesZoom(); // simulates clicking the builtin scroll button
+            // The scroll mode is entered through the axes-scroll toolbar call.
+            dataplot.ToolBarAdapter.DoButtonClickAxesScroll(); // simulates clicking the builtin scroll button
             
             //set cursor select mode to cross and set selected mode to scroll
             Selected = 1;
@@ -606,11 +606,11 @@ namespace RFIDApp
                 double minvalue = 99999999;
                 double maxvalue = -99999999;
 
-                // The Count check inside the loop is always true there. chanExists becomes true if
-                // any channel exists, even an empty one.
+                // Only channels that hold data are counted. chanExists becomes true if any
+                // channel holds data.
                 for (int i = 0; i < dataplot.Channels.Count; i++)
                 {
-                    if (dataplot.Channels.Count > 0)
+                    if (dataplot.Channels[i].Count > 0)
                     {
                         minvalue = Math.Min(minvalue, dataplot.Channels[i].XMin);
                         maxvalue = Math.Max(maxvalue, dataplot.Channels[i].XMax);
@@ -658,7 +658,7 @@ namespace RFIDApp
 
                 for (int i = 0; i < dataplot.Channels.Count; i++)
                 {
-                    if (dataplot.Channels.Count > 0)
+                    if (dataplot.Channels[i].Count > 0)
                     {
                         minvalue = Math.Min(minvalue, dataplot.Channels[i].XMin);
                     }
@@ -685,7 +685,7 @@ namespace RFIDApp
                 double maxvalue = -99999999;
                 for (int i = 0; i < dataplot.Channels.Count; i++)
                 {
-                    if (dataplot.Channels.Count > 0)
+                    if (dataplot.Channels[i].Count > 0)
                     {
                         maxvalue = Math.Max(maxvalue, dataplot.Channels[i].XMax);
                     }

@@ -110,12 +110,8 @@ namespace Iocomp.Classes
         /// <summary>Dragging then moves the data cursors.</summary>
         public void DoButtonClickSelect() { mode = MouseMode.Select; }
 
-        // The program enters its scroll mode with the axes-zoom button and leaves it with the
-        // axes-scroll button (scrollbtn_Click and the other buttons in MainForm.8.cs). Entering
-        // sets the mode, as scrollbtn may be clicked again after cursorbtn without leaving it.
+        /// <summary>Dragging then scrolls the axes; a second click turns scrolling off again.</summary>
         public void DoButtonClickAxesScroll() { mode = mode == MouseMode.AxesScroll ? MouseMode.Select : MouseMode.AxesScroll; }
-
-        public void DoButtonClickAxesZoom() { mode = MouseMode.AxesScroll; }
 
         /// <summary>Shows the data cursors when all are hidden, hides them otherwise.</summary>
         public void DoButtonClickDataCursor() { plot.ToggleDataCursors(); }

@@ -74,8 +74,9 @@ namespace RFIDApp
                     stream.Dispose();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             m_SaveFileDialog.Dispose();
             m_SaveFileDialog = null;

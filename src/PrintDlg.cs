@@ -437,10 +437,17 @@ namespace RFIDApp
 			if(!m_IsOverlappedGraph)
 			{
                 MainForm.s_CdlPlot.PrintAdapter.SizingStyle = PlotPrintSizingStyle.FIT_TO_PAGE;
-                MainForm.s_CdlPlot.PrintAdapter.MarginBottom = double.Parse(marginbottomtextBox.Text.Trim(), System.Globalization.CultureInfo.InvariantCulture);
-                MainForm.s_CdlPlot.PrintAdapter.MarginTop = double.Parse(margintoptextbox.Text.Trim(), System.Globalization.CultureInfo.InvariantCulture);
-                MainForm.s_CdlPlot.PrintAdapter.MarginLeft = double.Parse(marginletftextBox.Text.Trim(), System.Globalization.CultureInfo.InvariantCulture);
-                MainForm.s_CdlPlot.PrintAdapter.MarginRight = double.Parse(marginrighttextBox.Text.Trim(), System.Globalization.CultureInfo.InvariantCulture);
+                try
+                {
+                    MainForm.s_CdlPlot.PrintAdapter.MarginBottom = double.Parse(marginbottomtextBox.Text.Trim(), System.Globalization.CultureInfo.InvariantCulture);
+                    MainForm.s_CdlPlot.PrintAdapter.MarginTop = double.Parse(margintoptextbox.Text.Trim(), System.Globalization.CultureInfo.InvariantCulture);
+                    MainForm.s_CdlPlot.PrintAdapter.MarginLeft = double.Parse(marginletftextBox.Text.Trim(), System.Globalization.CultureInfo.InvariantCulture);
+                    MainForm.s_CdlPlot.PrintAdapter.MarginRight = double.Parse(marginrighttextBox.Text.Trim(), System.Globalization.CultureInfo.InvariantCulture);
+                }
+                catch (FormatException)
+                {
+                    return;
+                }
 
 				// Orientation follows m_PrinterSettings, which only the Properties dialog changes.
 				if(m_PrinterSettings.DefaultPageSettings.Landscape)
@@ -516,7 +523,7 @@ namespace RFIDApp
 				System.IntPtr nBytes = Marshal.AllocHGlobal(nRet); 
 
 				// bring up the driver's properties dialog (modal) and copy DEVMODE from driver 
-				DocumentProperties( this.Handle, // parent window 
+				int nDlg = DocumentProperties( this.Handle, // parent window 
 					System.IntPtr.Zero,            // printer handle 
 					printerSettings.PrinterName,               // printer name 
 					nBytes,                       // DEVMODE to fill in 
@@ -531,10 +538,13 @@ namespace RFIDApp
 				// The new buffer now holds the user's settings; 
 				// update the PrinterSettings class with the new data. 
 
-				printerSettings.SetHdevmode(nBytes); 
-				// The page settings get the same DEVMODE so that their Landscape flag, which
-				// preview reads, matches what was picked in the driver dialog.
-				printerSettings.DefaultPageSettings.SetHdevmode(nBytes); 
+				if (nDlg == 1) // IDOK
+				{
+					printerSettings.SetHdevmode(nBytes); 
+					// The page settings get the same DEVMODE so that their Landscape flag, which
+					// preview reads, matches what was picked in the driver dialog.
+					printerSettings.DefaultPageSettings.SetHdevmode(nBytes); 
+				}
 				// The handle from GetHdevmode belongs to the caller. It is freed only after both
 				// SetHdevmode calls have read nBytes.
 				GlobalFree(hDevMode); 

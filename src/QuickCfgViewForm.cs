@@ -740,6 +740,11 @@ namespace RFIDApp
         {
             // The summary goes to m_TempSummaryFileName and replaces any earlier file. If the
             // write fails, LangCVT[6] is shown and nothing is printed.
+            if (printReader != null)
+            {
+                printReader.Dispose();
+                printReader = null;
+            }
             if (!SaveQuickViewToFile(MainForm.m_TempSummaryFileName))
             {
                 MessageBox.Show(MainForm.LangCVT[6] + ".");
@@ -960,11 +965,11 @@ namespace RFIDApp
                     else
                         ltitle = ltitle + "    " + MainForm.LangCVT[2];  //low
                     ldata = alm1Valuelabel.Text;
-                    // Control.Visible reads false while any parent panel is hidden, so the off
-                    // icon counts as shown only when its alarm panel and the layout panel are
-                    // visible too. Otherwise the colour of the On box decides: red means
+                    // Control.Visible reads false while any parent panel is hidden, so a hidden
+                    // alarm panel means its channel is off and the alarm is printed as Off.
+                    // Otherwise the colour of the On box decides: red means
                     // triggered, and any other colour means within range.
-                    if (alm1OffpictureBox.Visible)
+                    if (!alm1panel.Visible || alm1OffpictureBox.Visible)
                         lflag = MainForm.LangCVT[3];  //Off
                     else if (alm1OnpictureBox.BackColor == Color.Red) 
                         lflag = MainForm.LangCVT[4];  //alarm has trigger Red
@@ -982,7 +987,7 @@ namespace RFIDApp
                     else
                         ltitle = ltitle + "    " + MainForm.LangCVT[2];  //low
                     ldata = alm2Valuelabel.Text;
-                    if (alm2OffpictureBox.Visible)
+                    if (!alm2panel.Visible || alm2OffpictureBox.Visible)
                         lflag = MainForm.LangCVT[3];  //Off
                     else if (alm2OnpictureBox.BackColor == Color.Red) 
                         lflag = MainForm.LangCVT[4];  //alarm has trigger Red
@@ -997,7 +1002,7 @@ namespace RFIDApp
                     else
                         ltitle = ltitle + "    " + MainForm.LangCVT[2];  //low
                     ldata = alm3Valuelabel.Text;
-                    if (alm3OffpictureBox.Visible)
+                    if (!alm3panel.Visible || alm3OffpictureBox.Visible)
                         lflag = MainForm.LangCVT[3];  //Off
                     else if (alm3OnpictureBox.BackColor == Color.Red) 
                         lflag = MainForm.LangCVT[4];  //alarm has trigger Red
@@ -1012,7 +1017,7 @@ namespace RFIDApp
                     else
                         ltitle = ltitle + "    " + MainForm.LangCVT[2];  //low
                     ldata = alm4valuelabel.Text;
-                    if (alm4OffpictureBox.Visible)
+                    if (!alm4panel.Visible || alm4OffpictureBox.Visible)
                         lflag = MainForm.LangCVT[3];  //Off
                     else if (alm4OnpictureBox.BackColor == Color.Red) 
                         lflag = MainForm.LangCVT[4];  //alarm has trigger Red

@@ -423,7 +423,7 @@ namespace RFIDApp
 					MainForm.s_CdlPlot.Annotations[1].Enabled = true;
 					MainForm.s_CdlPlot.Annotations.TextBox[1].Text = s;
 					MainForm.s_CdlPlot.Annotations[1].Visible = true;
-					MainForm.s_CdlPlot.Annotations.TextBox[1].Visible = false;
+					MainForm.s_CdlPlot.Annotations.TextBox[1].Visible = true;
 					// Tab 0 is the chart view.
 					MainForm.s_AppTabControl.SelectedIndex = 0;
 				}

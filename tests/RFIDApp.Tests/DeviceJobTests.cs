@@ -129,6 +129,7 @@ namespace RFIDApp.Tests
         {
             byte[] image = (byte[])Logger.Bump.Clone();
             image[34] = 0x40; image[38] = 0xF4; image[39] = 0x01;   // 4 G range, threshold 500
+            image[35] = 0x88;   // X and Z trigger
             using (MainForm form = NewForm(image))
             {
                 TestSupport.Call(form, "readconfigbtn_Click", null, EventArgs.Empty);
@@ -138,6 +139,47 @@ namespace RFIDApp.Tests
                 Assert.True(Ctl<RadioButton>(form, "bumpeventbtn").Checked && Ctl<RadioButton>(form, "bumpAbsolutebtn").Checked);
                 Assert.Equal(496m, Ctl<NumericUpDown>(form, "bumpthresholdnumericUpDown").Value);   // 500 to the 31 mg step
                 Assert.Equal(-300, ((TimeZoneInformation)Ctl<ComboBox>(form, "bumptimezonecomboBox").SelectedItem).StandardBias);
+                Func<bool[]> triggers = () => new[] { "X", "Y", "Z" }.Select(a => Ctl<CheckBox>(form, "bumpTrigger" + a + "checkBox").Checked).ToArray();
+                Assert.Equal(new[] { true, false, true }, triggers());
+                // a second logger that triggers on Y alone
+                image[35] = 0x20;
+                Logger.Tag(image);
+                TestSupport.Call(form, "readconfigbtn_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { false, true, false }, triggers());
+            }
+        }
+
+        [Fact]
+        public void AlarmLimitKeepsItsValueThroughAUnitRoundTrip()
+        {
+            string degree = MainForm.m_Degree;
+            byte[] temperature = (byte[])Logger.Temperature.Clone();
+            temperature[36] = 85;   // alarm 1 at 22.5 °C: 72.5 °F, shown as 73
+            using (MainForm form = NewForm(Logger.Bump))
+            {
+                try
+                {
+                    // after a bump logger its alarm boxes show a unit too, and share the stored limits
+                    TestSupport.Call(form, "readconfigbtn_Click", null, EventArgs.Empty);
+                    Logger.Tag(temperature);
+                    TestSupport.Call(form, "readconfigbtn_Click", null, EventArgs.Empty);
+                    foreach (bool fahrenheit in new[] { true, false })
+                        TestSupport.CallAnswering(f =>
+                        {
+                            ApplicationPreferencesDlg d = f as ApplicationPreferencesDlg;
+                            if (d == null)
+                                return;
+                            d.degCbtn.Checked = !fahrenheit;
+                            TestSupport.Get<RadioButton>(d, "degFbtn").Checked = fahrenheit;
+                            TestSupport.Call(d, "okbtn_Click", null, EventArgs.Empty);
+                            d.DialogResult = DialogResult.OK;
+                        }, form, "preferencesToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "22.5", "30.0" }, new[] { Text(form, "alm1valuebox"), Text(form, "bumpalm1valuetextBox") });
+                }
+                finally
+                {
+                    MainForm.m_Degree = degree;
+                }
             }
         }
 
@@ -236,10 +278,14 @@ namespace RFIDApp.Tests
             }
         }
 
-        [Fact]
-        public void QuickReadDeviceShowsTheLoggerSummary()
+        // The last event's record starts at byte 74, inside block 18; with a Z of -512 the
+        // block's byte 73 holds FE, the event flag.
+        [Theory]
+        [InlineData(0)]
+        [InlineData(-512)]
+        public void QuickReadDeviceShowsTheLoggerSummary(short z)
         {
-            using (MainForm form = NewForm(Logger.Bump))
+            using (MainForm form = NewForm(Logger.Image("CRFB8K", 0x00, 2, Logger.Event(10, 16000, 0, z).Concat(Logger.Event(40, 0, 9600, 12800)).ToArray())))
             {
                 TestSupport.Call(form, "quickReadbtn_Click", null, EventArgs.Empty);
                 QuickCfgViewForm view = Application.OpenForms.OfType<QuickCfgViewForm>().Single();

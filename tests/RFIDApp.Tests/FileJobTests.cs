@@ -97,6 +97,26 @@ namespace RFIDApp.Tests
         }
 
         [Fact]
+        public void DataWithoutTheEndFlagIsShownWhenTheUserGoesOn()
+        {
+            byte[] image = Image("CRFT8K", 1, 80, 82, 84, 86);
+            for (int i = 69; i < image.Length; i += 2)
+                image[i] = 0;   // FF 00 to the end: no FF FF end flag
+            string path = Temp("logger.dat", image);
+            using (MainForm form = TestSupport.NewMainForm())
+            {
+                TestSupport.CallAnswering(f =>
+                {
+                    FileDialog fd = TestSupport.FileDialogOf(f);
+                    if (fd != null)
+                        fd.FileName = path;
+                    f.DialogResult = fd != null ? DialogResult.OK : DialogResult.Yes;   // Continue? Yes
+                }, form, "openToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { 20.0, 21.0, 22.0, 23.0 }, Enumerable.Range(0, MainForm.s_CdlPlot.Channels.Trace[0].Count).Select(i => MainForm.s_CdlPlot.Channels.Trace[0][i].Y));
+            }
+        }
+
+        [Fact]
         public void SaveAsWritesTheOpenedImage()
         {
             using (MainForm form = Open(TempHum))
@@ -221,6 +241,20 @@ namespace RFIDApp.Tests
                 TestSupport.Call(MainForm.s_CdlPlot.Channels.Trace[0], "OnDataPointDoubleClick", 2);
                 Assert.Equal(new[] { 3 }, MainForm.m_WkSheet.Grid.Selection.SelectedRows.Select(r => r.Index));
                 Assert.Equal(1, TestSupport.Get<TabControl>(form, "applicationtabControl").SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void DoubleClickingATableCellLabelsItsSampleOnTheGraph()
+        {
+            using (MainForm form = Open(TempHum))
+            {
+                SourceGrid2.Cells.Virtual.CellVirtual cell = (SourceGrid2.Cells.Virtual.CellVirtual)MainForm.m_WkSheet.Grid.GetCell(3, 2);
+                cell.OnDoubleClick(new PositionEventArgs(new Position(3, 2), cell));
+                Iocomp.Classes.PlotAnnotationTextBox label = MainForm.s_CdlPlot.Annotations.TextBox[1];
+                Assert.True(label.Visible);
+                Assert.StartsWith("Sample #3 on channel 1", label.Text);
+                Assert.Equal(0, TestSupport.Get<TabControl>(form, "applicationtabControl").SelectedIndex);
             }
         }
     }

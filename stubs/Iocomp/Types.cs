@@ -18,7 +18,7 @@ namespace Iocomp.Types
 
     public enum AlignmentQuadSide { Outside }
 
-    // The program spells the same values two ways (MainForm.9.cs and PrintDlg.cs).
+    // The program spells the same values two ways (MainForm.Traces.cs and PrintDlg.cs).
     public enum PlotPrintSizingStyle { Fit, FIT_TO_PAGE = Fit }
 
     public enum PrintOrientation { Portrait, Landscape, PORTRAIT = Portrait, LANDSCAPE = Landscape }

@@ -737,7 +737,7 @@ namespace RFIDApp
 		/// </summary>
 		public static double CalculateHumidityFromData(byte dataByte)
 		{
-			return (double)((double)dataByte / 2.0);
+			return dataByte / 2.0;
 		}
 
 		public byte Humidity_To_Binary(double val)

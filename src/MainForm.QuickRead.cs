@@ -408,7 +408,7 @@ namespace RFIDApp
                 openFileDialog.InitialDirectory = m_FilePath;
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    inputFilePath = (string)openFileDialog.FileName;
+                    inputFilePath = openFileDialog.FileName;
                     // This keeps the folder so that the next dialog opens where the last file was.
                     // It assumes a directory separator is present in the path.
                     m_FilePath = inputFilePath.Substring(0, inputFilePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));

@@ -244,7 +244,7 @@ public partial class MainForm : Form
             bumptiltbtn.Visible = true;
             // Tilt recording locks the range to index 0. This must run after the range selection
             // above so that it overrides it.
-            tempVal = (byte)((byte)(m_RFID_App_Cfg.remode_mode) >> m_TiltBit);
+            tempVal = (byte)(m_RFID_App_Cfg.remode_mode >> m_TiltBit);
             bumpselectrangecomboBox.Enabled = true;
             if ((tempVal & 1) == 1)
             {
@@ -266,7 +266,7 @@ public partial class MainForm : Form
         // keep their previous state.
         if (!bumptiltbtn.Checked)
         {
-            tempVal = (byte)((byte)(m_RFID_App_Cfg.remode_mode) >> m_StreamBit);
+            tempVal = (byte)(m_RFID_App_Cfg.remode_mode >> m_StreamBit);
             if ((tempVal & 1) == 1)
             {
                 bumpeventbtn.Checked = false;

@@ -60,7 +60,7 @@ namespace RFIDApp
                         return;
                     }
 
-                    byte[] bArrayCfg = StructureToByteArray((object)m_RFID_App_Cfg);
+                    byte[] bArrayCfg = StructureToByteArray(m_RFID_App_Cfg);
                     Array.Copy(bArrayCfg, 0, bytedummy, 0, bArrayCfg.Length);
                     if (bArrayCfg.Length < RESERVEDCFGSIZE)
                     {

@@ -402,7 +402,7 @@ namespace RFIDApp
                     // lowest bits of logrSetup. For example, 0xB7 becomes 0xC0, which becomes 3.
                     // The value of b is not used before it is reassigned for the sample mode.
                     b = (byte)(m_RFID_App_Cfg.logger_status.logrSetup << 6);
-                    b = (byte)((byte)b >> 6);
+                    b = (byte)(b >> 6);
 
                     // elapseTime is doubled and the result is added as seconds, so each stored
                     // unit counts as two seconds. recordRate is scaled the same way below.
@@ -442,7 +442,7 @@ namespace RFIDApp
                     // value from 0 to 3. For example, 0x18 becomes 0xC0, which becomes 3, meaning
                     // Inst.
                     b = (byte)(m_RFID_App_Cfg.logger_status.logrSetup << 3);
-                    b = (byte)((byte)b >> 6);
+                    b = (byte)(b >> 6);
                     if (b == 0)
                         sampleMode = "Min";
                     else if (b == 1)

@@ -98,7 +98,7 @@ namespace RFIDApp
                 // The shift left by 6 and then right by 6 keeps only the two lowest bits of
                 // logrSetup. Both branches below set recordEnd to elapseTime * 2, so these bits
                 // change only the wording of the memory-full behaviour.
-                tmpValByte = (byte)((byte)m_RFID_App_Cfg.logger_status.logrSetup << 6);
+                tmpValByte = (byte)(m_RFID_App_Cfg.logger_status.logrSetup << 6);
                 tmpValByte >>= 6;//clear all other bit except 7/8
                 if (tmpValByte == 0)
                 {
@@ -141,7 +141,7 @@ namespace RFIDApp
                 // the menu. Bit 2 takes precedence over bit 0, and bit 0 over bit 1. The last test
                 // for 0x03 can never be reached, because any value with bit 0 set has already
                 // matched.
-                tmpValByte = (byte)((byte)m_RFID_App_Cfg.logger_status.logrStatus);
+                tmpValByte = m_RFID_App_Cfg.logger_status.logrStatus;
                 tmpValByte &= (byte)0x07;
                 if ((tmpValByte | (byte)0x00) == (byte)0x00)
                 {
@@ -280,7 +280,7 @@ namespace RFIDApp
                         // The shift left by 3 and then right by 6 keeps bits 3 and 4 of logrSetup
                         // (counting from 0) as a value from 0 to 3. This selects All, Changing,
                         // Average or Extreme.
-                        tmpValByte = (byte)((byte)m_RFID_App_Cfg.logger_status.logrSetup << 3);
+                        tmpValByte = (byte)(m_RFID_App_Cfg.logger_status.logrSetup << 3);
                         tmpValByte >>= 6;//clear all other bit except 3/4
                         if (tmpValByte == 0)
                         {
@@ -502,7 +502,7 @@ namespace RFIDApp
                     configstr += valuestr2 + "\r\n";
 
                     fieldstr = LangCVT[99] + " " + LangCVT[63] + ":";// "Data Record mode:";
-                    tmpValByte = (byte)((byte)m_RFID_App_Cfg.logger_status.logrSetup << 3);
+                    tmpValByte = (byte)(m_RFID_App_Cfg.logger_status.logrSetup << 3);
                     tmpValByte >>= 6;//clear all other bit except 3/4
                     if (tmpValByte == 0)
                     {

@@ -535,7 +535,7 @@ namespace RFIDApp {
             this.devicetesttabPage.Controls.Add(this.fieldOffBtn);
             this.devicetesttabPage.Controls.Add(this.fieldOnBtn);
             this.devicetesttabPage.Controls.Add(this.copyImageToDeviceBtn);
-            this.devicetesttabPage.Controls.Add(this.button1);
+            this.devicetesttabPage.Controls.Add(this.showVersionsBtn);
             this.devicetesttabPage.Controls.Add(this.replytextBox);
             this.devicetesttabPage.Controls.Add(this.quickreadingcheckBox);
             this.devicetesttabPage.Controls.Add(this.allowserialEditcheckBox);

@@ -679,7 +679,7 @@ namespace RFIDApp
             this.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.Name = "MainForm";
             this.Text = "RFID Logger Software";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.Load += new System.EventHandler(this.MainForm_Load);
             this.plotContextmenustrip.ResumeLayout(false);
             this.rfidconfigtabControl.ResumeLayout(false);

@@ -7,7 +7,7 @@ namespace RFIDApp
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this.button1 = new System.Windows.Forms.Button();
+            this.showVersionsBtn = new System.Windows.Forms.Button();
             this.plotContextmenustrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.setupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.replytextBox = new System.Windows.Forms.TextBox();
@@ -404,16 +404,16 @@ namespace RFIDApp
             this.helpmenuStrip.SuspendLayout();
             this.SuspendLayout();
             // 
-            // button1
+            // showVersionsBtn
             // 
-            this.button1.Location = new System.Drawing.Point(52, 145);
-            this.button1.Margin = new System.Windows.Forms.Padding(4);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(100, 28);
-            this.button1.TabIndex = 0;
-            this.button1.Text = "button1";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.showVersionsBtn.Location = new System.Drawing.Point(52, 145);
+            this.showVersionsBtn.Margin = new System.Windows.Forms.Padding(4);
+            this.showVersionsBtn.Name = "showVersionsBtn";
+            this.showVersionsBtn.Size = new System.Drawing.Size(100, 28);
+            this.showVersionsBtn.TabIndex = 0;
+            this.showVersionsBtn.Text = "button1";
+            this.showVersionsBtn.UseVisualStyleBackColor = true;
+            this.showVersionsBtn.Click += new System.EventHandler(this.showVersionsBtn_Click);
             // 
             // plotContextmenustrip
             // 

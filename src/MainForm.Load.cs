@@ -688,11 +688,11 @@ namespace RFIDApp
             }
 
             // This handler is attached last, after all state exists. Any unhandled exception in
-            // the app domain then ends the process through MyHandler.
-            AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(MyHandler);
+            // the app domain then ends the process through ExitOnUnhandledException.
+            AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(ExitOnUnhandledException);
         }
 
-        public static void MyHandler(object sender, UnhandledExceptionEventArgs args)
+        public static void ExitOnUnhandledException(object sender, UnhandledExceptionEventArgs args)
         {
             Exception ex = (Exception)args.ExceptionObject;
             // The process ends with exit code 1 and shows no message. Closing handlers such as
@@ -780,7 +780,7 @@ namespace RFIDApp
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The timers are stopped before the memory file is closed. Otherwise a tick during
             // shutdown could write to a stream that is already closed.
@@ -823,7 +823,7 @@ namespace RFIDApp
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button1_Click(object sender, EventArgs e)
+        private void showVersionsBtn_Click(object sender, EventArgs e)
         {
 
             // Without the CR95HF board connected, the version queries below are skipped and only a

@@ -42,7 +42,7 @@ namespace RFIDApp
         /// Calls from other threads must still go through the Set* helpers.
         /// </summary>
         public static System.Windows.Forms.TabControl s_AppTabControl;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button showVersionsBtn;
         private System.Windows.Forms.TextBox unittagtextBox;
         public System.Windows.Forms.Label unittaglabel;
         public System.Windows.Forms.Label serialnumberlabel;

@@ -340,7 +340,7 @@ namespace RFIDApp.Tests
         {
             using (MainForm form = NewForm(Logger.Temperature))
             {
-                TestSupport.Call(form, "button1_Click", null, EventArgs.Empty);
+                TestSupport.Call(form, "showVersionsBtn_Click", null, EventArgs.Empty);
                 Assert.Matches(@"^DLL version \S.*\.   MCU version \S", Text(form, "replytextBox"));
 
                 TestSupport.Call(form, "fieldOffBtn_Click", null, EventArgs.Empty);

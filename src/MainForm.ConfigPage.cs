@@ -1363,12 +1363,7 @@ namespace RFIDApp
                 // The summary is written to a temporary file first, and the print step then
                 // depends on that file being there. If the file is missing after the save, a
                 // message is shown and nothing is printed.
-                if (printReader != null)
-                {
-                    printReader.Close();
-                    printReader.Dispose();
-                    printReader = null;
-                }
+                ClosePrintReader();
                 SaveSummaryToFile(m_TempSummaryFileName);
 
                 // The save step may fail without raising an error, so the file's existence is

@@ -583,12 +583,7 @@ namespace RFIDApp
                 pDevConfig.closebtn.Focus();//focus the buttom so there is no default focus in the text box
                 if (pDevConfig.ShowDialog() == DialogResult.OK)
                 {
-                    if (printReader != null)
-                    {
-                        printReader.Close();
-                        printReader.Dispose();
-                        printReader = null;
-                    }
+                    ClosePrintReader();
                     SaveSummaryToFile(m_TempSummaryFileName);
                     if (File.Exists(m_TempSummaryFileName))
                     {

@@ -648,12 +648,7 @@ namespace RFIDApp
 
             // The summary file has to exist before Print is called, because the PrintPage handler
             // reads it line by line.
-            if (printReader != null)
-            {
-                printReader.Close();
-                printReader.Dispose();
-                printReader = null;
-            }
+            ClosePrintReader();
             SaveDataTableSummaryToFile(m_TempSummaryFileName);
             try
             {
@@ -759,12 +754,7 @@ namespace RFIDApp
                     {
                         e.HasMorePages = false;
                         m_PrintSummaryPageCount = 0;
-                        if (printReader != null)
-                        {
-                            printReader.Close();
-                            printReader.Dispose();
-                            printReader = null;
-                        }
+                        ClosePrintReader();
                         if (File.Exists(m_TempSummaryFileName))
                         {
                             File.Delete(m_TempSummaryFileName);
@@ -775,12 +765,7 @@ namespace RFIDApp
                 {
                     e.HasMorePages = false;
                     m_PrintSummaryPageCount = 0;
-                    if (printReader != null)
-                    {
-                        printReader.Close();
-                        printReader.Dispose();
-                        printReader = null;
-                    }
+                    ClosePrintReader();
                     if (File.Exists(m_TempSummaryFileName))
                     {
                         File.Delete(m_TempSummaryFileName);

@@ -1150,12 +1150,7 @@ namespace RFIDApp
                 // On the last page the reader is closed and the temporary summary file is deleted.
                 // A print job that is cancelled before reaching this point leaves both in place
                 // until the next print job closes the reader.
-                if (printReader != null)
-                {
-                    printReader.Close();
-                    printReader.Dispose();
-                    printReader = null;
-                }
+                ClosePrintReader();
 
                 if (File.Exists(m_TempSummaryFileName))
                     File.Delete(m_TempSummaryFileName);
@@ -1163,5 +1158,18 @@ namespace RFIDApp
             }
         }
 
+        /// <summary>
+        /// Closes the summary reader shared by the print jobs, so the next job reads its file from
+        /// the first line.
+        /// </summary>
+        private void ClosePrintReader()
+        {
+            if (printReader != null)
+            {
+                printReader.Close();
+                printReader.Dispose();
+                printReader = null;
+            }
+        }
     }
 }

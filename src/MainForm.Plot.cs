@@ -45,133 +45,138 @@ namespace RFIDApp
                         if (alm1unitlable.Text == "°F")
                         {
                             alm1unitlable.Text = "°C";
-                            // double.Parse throws on an empty or non-numeric box. The catch below
-                            // then swallows the error, and the preferences that follow in this
-                            // block are not applied.
-                            tmpval = double.Parse(alm1valuebox.Text.Trim());
-
-                            // If the box still holds the rounded value that was last shown, the
-                            // user has not edited it, so the conversion starts from the unrounded
-                            // realValue. This keeps rounding errors from piling up over repeated
-                            // unit switches. For example, 25.3 °C becomes 77.54 °F and is shown as
-                            // "78". Switching back converts 77.54 to 25.3 °C instead of converting
-                            // 78 to 25.6 °C.
-                            if (tmpval == m_AlmValues[0].displayValue)
+                            // A box that holds no number (empty, or other text) keeps its text
+                            // under the new unit. Only a number is converted.
+                            if (double.TryParse(alm1valuebox.Text.Trim(), out tmpval))
                             {
-                                cvt = FarenheitToCelsius(m_AlmValues[0].realValue);
+                                // If the box still holds the rounded value that was last shown, the
+                                // user has not edited it, so the conversion starts from the unrounded
+                                // realValue. This keeps rounding errors from piling up over repeated
+                                // unit switches. For example, 25.3 °C becomes 77.54 °F and is shown as
+                                // "78". Switching back converts 77.54 to 25.3 °C instead of converting
+                                // 78 to 25.6 °C.
+                                if (tmpval == m_AlmValues[0].displayValue)
+                                {
+                                    cvt = FarenheitToCelsius(m_AlmValues[0].realValue);
+                                }
+                                else
+                                {
+                                    cvt = FarenheitToCelsius(tmpval);                                
+                                }
+                                // Celsius limits are shown with one decimal place. Fahrenheit limits
+                                // use none.
+                                alm1valuebox.Text = cvt.ToString("F1");
+                                // realValue keeps full precision. displayValue is read back from the
+                                // box so that the comparison above matches the text exactly the next
+                                // time.
+                                m_AlmValues[0].useRealValue = true;
+                                m_AlmValues[0].realValue = cvt;
+                                // displayValue has to come from the formatted text and not from cvt.
+                                // Otherwise the equality test on the next switch would never succeed.
+                                m_AlmValues[0].displayValue = double.Parse(alm1valuebox.Text);
                             }
-                            else
-                            {
-                                cvt = FarenheitToCelsius(tmpval);                                
-                            }
-                            // Celsius limits are shown with one decimal place. Fahrenheit limits
-                            // use none.
-                            alm1valuebox.Text = cvt.ToString("F1");
-                            // realValue keeps full precision. displayValue is read back from the
-                            // box so that the comparison above matches the text exactly the next
-                            // time.
-                            m_AlmValues[0].useRealValue = true;
-                            m_AlmValues[0].realValue = cvt;
-                            // displayValue has to come from the formatted text and not from cvt.
-                            // Otherwise the equality test on the next switch would never succeed.
-                            m_AlmValues[0].displayValue = double.Parse(alm1valuebox.Text);
                         }
                         if (alm2unitlable.Text == "°F")
                         {
                             alm2unitlable.Text = "°C";
-                            tmpval = double.Parse(alm2valuebox.Text.Trim());
-
-                            if (tmpval == m_AlmValues[1].displayValue)
+                            if (double.TryParse(alm2valuebox.Text.Trim(), out tmpval))
                             {
-                                cvt = FarenheitToCelsius(m_AlmValues[1].realValue);
+                                if (tmpval == m_AlmValues[1].displayValue)
+                                {
+                                    cvt = FarenheitToCelsius(m_AlmValues[1].realValue);
+                                }
+                                else
+                                {
+                                    cvt = FarenheitToCelsius(tmpval);
+                                }
+                                alm2valuebox.Text = cvt.ToString("F1");
+                                m_AlmValues[1].useRealValue = true;
+                                m_AlmValues[1].realValue = cvt;
+                                m_AlmValues[1].displayValue = double.Parse(alm2valuebox.Text);
                             }
-                            else
-                            {
-                                cvt = FarenheitToCelsius(tmpval);
-                            }
-                            alm2valuebox.Text = cvt.ToString("F1");
-                            m_AlmValues[1].useRealValue = true;
-                            m_AlmValues[1].realValue = cvt;
-                            m_AlmValues[1].displayValue = double.Parse(alm2valuebox.Text);
                         }
                         if (alm3unitlable.Text == "°F")
                         {
                             alm3unitlable.Text = "°C";
-                            tmpval = double.Parse(alm3valuebox.Text.Trim());
-
-                            if (tmpval == m_AlmValues[2].displayValue)
+                            if (double.TryParse(alm3valuebox.Text.Trim(), out tmpval))
                             {
-                                cvt = FarenheitToCelsius(m_AlmValues[2].realValue);
+                                if (tmpval == m_AlmValues[2].displayValue)
+                                {
+                                    cvt = FarenheitToCelsius(m_AlmValues[2].realValue);
+                                }
+                                else
+                                {
+                                    cvt = FarenheitToCelsius(tmpval);
+                                }
+                                alm3valuebox.Text = cvt.ToString("F1");
+                                m_AlmValues[2].useRealValue = true;
+                                m_AlmValues[2].realValue = cvt;
+                                m_AlmValues[2].displayValue = double.Parse(alm3valuebox.Text);
                             }
-                            else
-                            {
-                                cvt = FarenheitToCelsius(tmpval);
-                            }
-                            alm3valuebox.Text = cvt.ToString("F1");
-                            m_AlmValues[2].useRealValue = true;
-                            m_AlmValues[2].realValue = cvt;
-                            m_AlmValues[2].displayValue = double.Parse(alm3valuebox.Text);
                         }
                         if (alm4unitlable.Text == "°F")
                         {
                             alm4unitlable.Text = "°C";
-                            tmpval = double.Parse(alm4valuebox.Text.Trim());
-
-                            if (tmpval == m_AlmValues[3].displayValue)
+                            if (double.TryParse(alm4valuebox.Text.Trim(), out tmpval))
                             {
-                                cvt = FarenheitToCelsius(m_AlmValues[3].realValue);
+                                if (tmpval == m_AlmValues[3].displayValue)
+                                {
+                                    cvt = FarenheitToCelsius(m_AlmValues[3].realValue);
+                                }
+                                else
+                                {
+                                    cvt = FarenheitToCelsius(tmpval);
+                                }
+                                alm4valuebox.Text = cvt.ToString("F1");
+                                m_AlmValues[3].useRealValue = true;
+                                m_AlmValues[3].realValue = cvt;
+                                m_AlmValues[3].displayValue = double.Parse(alm4valuebox.Text);
                             }
-                            else
-                            {
-                                cvt = FarenheitToCelsius(tmpval);
-                            }
-                            alm4valuebox.Text = cvt.ToString("F1");
-                            m_AlmValues[3].useRealValue = true;
-                            m_AlmValues[3].realValue = cvt;
-                            m_AlmValues[3].displayValue = double.Parse(alm4valuebox.Text);
                         }
 
                         // QuickView Bump alarm settings
                         if (bumpalm1unitlabel.Text == "°F")
                         {
                             bumpalm1unitlabel.Text = "°C";
-                            tmpval = double.Parse(bumpalm1valuetextBox.Text.Trim());
-
-                            if (tmpval == almValuesOld[0].displayValue)
+                            if (double.TryParse(bumpalm1valuetextBox.Text.Trim(), out tmpval))
                             {
-                                cvt = FarenheitToCelsius(almValuesOld[0].realValue);
-                            }
-                            else
-                            {
-                                cvt = FarenheitToCelsius(tmpval);
-                            }
-                            bumpalm1valuetextBox.Text = cvt.ToString("F1");
-                            if (tmpval == almValuesOld[0].displayValue)
-                            {
-                                m_AlmValues[0].useRealValue = true;
-                                m_AlmValues[0].realValue = cvt;
-                                m_AlmValues[0].displayValue = double.Parse(bumpalm1valuetextBox.Text);
+                                if (tmpval == almValuesOld[0].displayValue)
+                                {
+                                    cvt = FarenheitToCelsius(almValuesOld[0].realValue);
+                                }
+                                else
+                                {
+                                    cvt = FarenheitToCelsius(tmpval);
+                                }
+                                bumpalm1valuetextBox.Text = cvt.ToString("F1");
+                                if (tmpval == almValuesOld[0].displayValue)
+                                {
+                                    m_AlmValues[0].useRealValue = true;
+                                    m_AlmValues[0].realValue = cvt;
+                                    m_AlmValues[0].displayValue = double.Parse(bumpalm1valuetextBox.Text);
+                                }
                             }
                         }
                         if (bumpalm2unitlabel.Text == "°F")
                         {
                             bumpalm2unitlabel.Text = "°C";
-                            tmpval = double.Parse(bumpalm2valuetextBox.Text.Trim());
-
-                            if (tmpval == almValuesOld[1].displayValue)
+                            if (double.TryParse(bumpalm2valuetextBox.Text.Trim(), out tmpval))
                             {
-                                cvt = FarenheitToCelsius(almValuesOld[1].realValue);
-                            }
-                            else
-                            {
-                                cvt = FarenheitToCelsius(tmpval);
-                            }
-                            bumpalm2valuetextBox.Text = cvt.ToString("F1");
-                            if (tmpval == almValuesOld[1].displayValue)
-                            {
-                                m_AlmValues[1].useRealValue = true;
-                                m_AlmValues[1].realValue = cvt;
-                                m_AlmValues[1].displayValue = double.Parse(bumpalm2valuetextBox.Text);
+                                if (tmpval == almValuesOld[1].displayValue)
+                                {
+                                    cvt = FarenheitToCelsius(almValuesOld[1].realValue);
+                                }
+                                else
+                                {
+                                    cvt = FarenheitToCelsius(tmpval);
+                                }
+                                bumpalm2valuetextBox.Text = cvt.ToString("F1");
+                                if (tmpval == almValuesOld[1].displayValue)
+                                {
+                                    m_AlmValues[1].useRealValue = true;
+                                    m_AlmValues[1].realValue = cvt;
+                                    m_AlmValues[1].displayValue = double.Parse(bumpalm2valuetextBox.Text);
+                                }
                             }
                         }
                     }
@@ -185,119 +190,125 @@ namespace RFIDApp
                             // The Fahrenheit branch follows the same rule as the Celsius branch:
                             // convert from realValue while the shown text is unchanged, otherwise
                             // from the typed value.
-                            tmpval = double.Parse(alm1valuebox.Text.Trim());
-
-                            if (tmpval == m_AlmValues[0].displayValue)
+                            if (double.TryParse(alm1valuebox.Text.Trim(), out tmpval))
                             {
-                                cvt = CelsiusToFarenheit(m_AlmValues[0].realValue);
+                                if (tmpval == m_AlmValues[0].displayValue)
+                                {
+                                    cvt = CelsiusToFarenheit(m_AlmValues[0].realValue);
+                                }
+                                else
+                                {
+                                    cvt = CelsiusToFarenheit(tmpval);
+                                }
+                                // Fahrenheit is shown as a whole number, so "F0" rounds the value. For
+                                // example, 77.54 is shown as "78", while realValue keeps 77.54.
+                                alm1valuebox.Text = cvt.ToString("F0");
+                                m_AlmValues[0].useRealValue = true;
+                                m_AlmValues[0].realValue = cvt;
+                                m_AlmValues[0].displayValue = double.Parse(alm1valuebox.Text);
                             }
-                            else
-                            {
-                                cvt = CelsiusToFarenheit(tmpval);
-                            }
-                            // Fahrenheit is shown as a whole number, so "F0" rounds the value. For
-                            // example, 77.54 is shown as "78", while realValue keeps 77.54.
-                            alm1valuebox.Text = cvt.ToString("F0");
-                            m_AlmValues[0].useRealValue = true;
-                            m_AlmValues[0].realValue = cvt;
-                            m_AlmValues[0].displayValue = double.Parse(alm1valuebox.Text);
                         }
                         if (alm2unitlable.Text == "°C")
                         {
                             alm2unitlable.Text = "°F";
-                            tmpval = double.Parse(alm2valuebox.Text.Trim());
-
-                            if (tmpval == m_AlmValues[1].displayValue)
+                            if (double.TryParse(alm2valuebox.Text.Trim(), out tmpval))
                             {
-                                cvt = CelsiusToFarenheit(m_AlmValues[1].realValue);
+                                if (tmpval == m_AlmValues[1].displayValue)
+                                {
+                                    cvt = CelsiusToFarenheit(m_AlmValues[1].realValue);
+                                }
+                                else
+                                {
+                                    cvt = CelsiusToFarenheit(tmpval);
+                                }
+                                alm2valuebox.Text = cvt.ToString("F0");
+                                m_AlmValues[1].useRealValue = true;
+                                m_AlmValues[1].realValue = cvt;
+                                m_AlmValues[1].displayValue = double.Parse(alm2valuebox.Text);
                             }
-                            else
-                            {
-                                cvt = CelsiusToFarenheit(tmpval);
-                            }
-                            alm2valuebox.Text = cvt.ToString("F0");
-                            m_AlmValues[1].useRealValue = true;
-                            m_AlmValues[1].realValue = cvt;
-                            m_AlmValues[1].displayValue = double.Parse(alm2valuebox.Text);
                         }
                         if (alm3unitlable.Text == "°C")
                         {
                             alm3unitlable.Text = "°F";
-                            tmpval = double.Parse(alm3valuebox.Text.Trim());
-
-                            if (tmpval == m_AlmValues[2].displayValue)
+                            if (double.TryParse(alm3valuebox.Text.Trim(), out tmpval))
                             {
-                                cvt = CelsiusToFarenheit(m_AlmValues[2].realValue);
+                                if (tmpval == m_AlmValues[2].displayValue)
+                                {
+                                    cvt = CelsiusToFarenheit(m_AlmValues[2].realValue);
+                                }
+                                else
+                                {
+                                    cvt = CelsiusToFarenheit(tmpval);
+                                }
+                                alm3valuebox.Text = cvt.ToString("F0");
+                                m_AlmValues[2].useRealValue = true;
+                                m_AlmValues[2].realValue = cvt;
+                                m_AlmValues[2].displayValue = double.Parse(alm3valuebox.Text);
                             }
-                            else
-                            {
-                                cvt = CelsiusToFarenheit(tmpval);
-                            }
-                            alm3valuebox.Text = cvt.ToString("F0");
-                            m_AlmValues[2].useRealValue = true;
-                            m_AlmValues[2].realValue = cvt;
-                            m_AlmValues[2].displayValue = double.Parse(alm3valuebox.Text);
                         }
                         if (alm4unitlable.Text == "°C")
                         {
                             alm4unitlable.Text = "°F";
-                            tmpval = double.Parse(alm4valuebox.Text.Trim());
-
-                            if (tmpval == m_AlmValues[3].displayValue)
+                            if (double.TryParse(alm4valuebox.Text.Trim(), out tmpval))
                             {
-                                cvt = CelsiusToFarenheit(m_AlmValues[3].realValue);
+                                if (tmpval == m_AlmValues[3].displayValue)
+                                {
+                                    cvt = CelsiusToFarenheit(m_AlmValues[3].realValue);
+                                }
+                                else
+                                {
+                                    cvt = CelsiusToFarenheit(tmpval);
+                                }
+                                alm4valuebox.Text = cvt.ToString("F0");
+                                m_AlmValues[3].useRealValue = true;
+                                m_AlmValues[3].realValue = cvt;
+                                m_AlmValues[3].displayValue = double.Parse(alm4valuebox.Text);
                             }
-                            else
-                            {
-                                cvt = CelsiusToFarenheit(tmpval);
-                            }
-                            alm4valuebox.Text = cvt.ToString("F0");
-                            m_AlmValues[3].useRealValue = true;
-                            m_AlmValues[3].realValue = cvt;
-                            m_AlmValues[3].displayValue = double.Parse(alm4valuebox.Text);
                         }
 
                         // QuickView Bump alarm settings
                         if (bumpalm1unitlabel.Text == "°C")
                         {
                             bumpalm1unitlabel.Text = "°F";
-                            tmpval = double.Parse(bumpalm1valuetextBox.Text.Trim());
-
-                            if (tmpval == almValuesOld[0].displayValue)
+                            if (double.TryParse(bumpalm1valuetextBox.Text.Trim(), out tmpval))
                             {
-                                cvt = CelsiusToFarenheit(almValuesOld[0].realValue);
-                            }
-                            else
-                            {
-                                cvt = CelsiusToFarenheit(tmpval);
-                            }
-                            bumpalm1valuetextBox.Text = cvt.ToString("F0");
-                            if (tmpval == almValuesOld[0].displayValue)
-                            {
-                                m_AlmValues[0].useRealValue = true;
-                                m_AlmValues[0].realValue = cvt;
-                                m_AlmValues[0].displayValue = double.Parse(bumpalm1valuetextBox.Text);
+                                if (tmpval == almValuesOld[0].displayValue)
+                                {
+                                    cvt = CelsiusToFarenheit(almValuesOld[0].realValue);
+                                }
+                                else
+                                {
+                                    cvt = CelsiusToFarenheit(tmpval);
+                                }
+                                bumpalm1valuetextBox.Text = cvt.ToString("F0");
+                                if (tmpval == almValuesOld[0].displayValue)
+                                {
+                                    m_AlmValues[0].useRealValue = true;
+                                    m_AlmValues[0].realValue = cvt;
+                                    m_AlmValues[0].displayValue = double.Parse(bumpalm1valuetextBox.Text);
+                                }
                             }
                         }
                         if (bumpalm2unitlabel.Text == "°C")
                         {
                             bumpalm2unitlabel.Text = "°F";
-                            tmpval = double.Parse(bumpalm2valuetextBox.Text.Trim());
-
-                            if (tmpval == almValuesOld[1].displayValue)
+                            if (double.TryParse(bumpalm2valuetextBox.Text.Trim(), out tmpval))
                             {
-                                cvt = CelsiusToFarenheit(almValuesOld[1].realValue);
-                            }
-                            else
-                            {
-                                cvt = CelsiusToFarenheit(tmpval);
-                            }
-                            bumpalm2valuetextBox.Text = cvt.ToString("F0");
-                            if (tmpval == almValuesOld[1].displayValue)
-                            {
-                                m_AlmValues[1].useRealValue = true;
-                                m_AlmValues[1].realValue = cvt;
-                                m_AlmValues[1].displayValue = double.Parse(bumpalm2valuetextBox.Text);
+                                if (tmpval == almValuesOld[1].displayValue)
+                                {
+                                    cvt = CelsiusToFarenheit(almValuesOld[1].realValue);
+                                }
+                                else
+                                {
+                                    cvt = CelsiusToFarenheit(tmpval);
+                                }
+                                bumpalm2valuetextBox.Text = cvt.ToString("F0");
+                                if (tmpval == almValuesOld[1].displayValue)
+                                {
+                                    m_AlmValues[1].useRealValue = true;
+                                    m_AlmValues[1].realValue = cvt;
+                                    m_AlmValues[1].displayValue = double.Parse(bumpalm2valuetextBox.Text);
+                                }
                             }
                         }
                     }

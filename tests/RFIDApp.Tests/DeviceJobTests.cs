@@ -164,16 +164,7 @@ namespace RFIDApp.Tests
                     Logger.Tag(temperature);
                     TestSupport.Call(form, "readconfigbtn_Click", null, EventArgs.Empty);
                     foreach (bool fahrenheit in new[] { true, false })
-                        TestSupport.CallAnswering(f =>
-                        {
-                            ApplicationPreferencesDlg d = f as ApplicationPreferencesDlg;
-                            if (d == null)
-                                return;
-                            d.degCbtn.Checked = !fahrenheit;
-                            TestSupport.Get<RadioButton>(d, "degFbtn").Checked = fahrenheit;
-                            TestSupport.Call(d, "okbtn_Click", null, EventArgs.Empty);
-                            d.DialogResult = DialogResult.OK;
-                        }, form, "preferencesToolStripMenuItem_Click", null, EventArgs.Empty);
+                        Preferences(form, fahrenheit);
                     Assert.Equal(new[] { "22.5", "30.0" }, new[] { Text(form, "alm1valuebox"), Text(form, "bumpalm1valuetextBox") });
                 }
                 finally
@@ -181,6 +172,45 @@ namespace RFIDApp.Tests
                     MainForm.m_Degree = degree;
                 }
             }
+        }
+
+        [Fact]
+        public void AnEmptyAlarmBoxTakesTheNewUnitAndTheLaterPreferencesApply()
+        {
+            string degree = MainForm.m_Degree, date = MainForm.m_DateFormat;
+            using (MainForm form = NewForm(Logger.Temperature))
+            {
+                try
+                {
+                    TestSupport.Call(form, "readconfigbtn_Click", null, EventArgs.Empty);
+                    Ctl<TextBox>(form, "alm1valuebox").Text = "";
+                    Preferences(form, true, d => d.dateformatcomboBox.SelectedIndex = 1);
+                    Assert.Equal(new[] { "", "°F", "°F" }, new[] { Text(form, "alm1valuebox"), Text(form, "alm1unitlable"), Text(form, "alm2unitlable") });
+                    Assert.Equal(MainForm.DDMMFormat, MainForm.m_DateFormat);
+                }
+                finally
+                {
+                    MainForm.m_Degree = degree;
+                    MainForm.m_DateFormat = date;
+                }
+            }
+        }
+
+        /// <summary>Chooses the unit, and any other given choice, in the preferences dialog and presses OK.</summary>
+        static void Preferences(MainForm form, bool fahrenheit, Action<ApplicationPreferencesDlg> more = null)
+        {
+            TestSupport.CallAnswering(f =>
+            {
+                ApplicationPreferencesDlg d = f as ApplicationPreferencesDlg;
+                if (d == null)
+                    return;
+                d.degCbtn.Checked = !fahrenheit;
+                TestSupport.Get<RadioButton>(d, "degFbtn").Checked = fahrenheit;
+                if (more != null)
+                    more(d);
+                TestSupport.Call(d, "okbtn_Click", null, EventArgs.Empty);
+                d.DialogResult = DialogResult.OK;
+            }, form, "preferencesToolStripMenuItem_Click", null, EventArgs.Empty);
         }
 
         [Fact]

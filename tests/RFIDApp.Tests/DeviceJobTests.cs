@@ -199,18 +199,14 @@ namespace RFIDApp.Tests
         /// <summary>Chooses the unit, and any other given choice, in the preferences dialog and presses OK.</summary>
         static void Preferences(MainForm form, bool fahrenheit, Action<ApplicationPreferencesDlg> more = null)
         {
-            TestSupport.CallAnswering(f =>
+            TestSupport.WithDialog<ApplicationPreferencesDlg>(form, "preferencesToolStripMenuItem_Click", d =>
             {
-                ApplicationPreferencesDlg d = f as ApplicationPreferencesDlg;
-                if (d == null)
-                    return;
                 d.degCbtn.Checked = !fahrenheit;
                 TestSupport.Get<RadioButton>(d, "degFbtn").Checked = fahrenheit;
                 if (more != null)
                     more(d);
                 TestSupport.Call(d, "okbtn_Click", null, EventArgs.Empty);
-                d.DialogResult = DialogResult.OK;
-            }, form, "preferencesToolStripMenuItem_Click", null, EventArgs.Empty);
+            });
         }
 
         [Fact]

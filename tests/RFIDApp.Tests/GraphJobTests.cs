@@ -74,19 +74,6 @@ namespace RFIDApp.Tests
 
         static PlotAxis X { get { return MainForm.s_CdlPlot.XAxes[0]; } }
 
-        /// <summary>Calls a handler while filling in its dialog with fill; the dialog is then closed with OK.</summary>
-        static void WithDialog<T>(MainForm form, string handler, Action<T> fill) where T : Form
-        {
-            TestSupport.CallAnswering(f =>
-            {
-                if (f is T)
-                {
-                    fill((T)f);
-                    f.DialogResult = DialogResult.OK;
-                }
-            }, form, handler, null, EventArgs.Empty);
-        }
-
         // After opening, X spans the samples (0..7 min); the test narrows the view to 1.75..5.25
         // min with the Y spans halved, as a zoom leaves it, and then clicks the tool. Expected X
         // range in minutes, Y span as a fraction of the opened one.
@@ -204,7 +191,7 @@ namespace RFIDApp.Tests
             {
                 try
                 {
-                    WithDialog<ChannelDialogBox>(form, "setupToolStripMenuItem_Click", d =>
+                    TestSupport.WithDialog<ChannelDialogBox>(form, "setupToolStripMenuItem_Click", d =>
                     {
                         TestSupport.Get<Button>(d, "chancolorbtn").BackColor = Color.Orange;   // as the colour dialog leaves it
                         TestSupport.Get<ComboBox>(d, "linetypecomboBox").SelectedIndex = (int)LineType.Dot;
@@ -245,7 +232,7 @@ namespace RFIDApp.Tests
             {
                 try
                 {
-                    Action<bool> prefs = on => WithDialog<ApplicationPreferencesDlg>(form, "preferencesToolStripMenuItem_Click", d =>
+                    Action<bool> prefs = on => TestSupport.WithDialog<ApplicationPreferencesDlg>(form, "preferencesToolStripMenuItem_Click", d =>
                     {
                         d.degCbtn.Checked = !on;
                         TestSupport.Get<RadioButton>(d, "degFbtn").Checked = on;

@@ -76,6 +76,19 @@ namespace RFIDApp.Tests
             }
         }
 
+        /// <summary>Calls the target's handler while filling in its dialog with fill; the dialog is then closed with OK.</summary>
+        public static void WithDialog<T>(object target, string handler, Action<T> fill) where T : Form
+        {
+            CallAnswering(f =>
+            {
+                if (f is T)
+                {
+                    fill((T)f);
+                    f.DialogResult = DialogResult.OK;
+                }
+            }, target, handler, null, EventArgs.Empty);
+        }
+
         /// <summary>The file dialog behind a modal window (Mono keeps it in the window's owner field), or null.</summary>
         public static FileDialog FileDialogOf(Form f)
         {
